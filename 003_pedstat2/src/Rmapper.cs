@@ -3,7 +3,7 @@ namespace pedstat2
 	using System;
 	using System.Xml;
 	using System.Web.UI;
-	using Microsoft.Data.Odbc;
+	using System.Data.Odbc;
 	public class Rmapper : System.Web.UI.Page
 	{
 		public string[][] rmap_storage = null;

@@ -1,7 +1,7 @@
 namespace pedstat2
 {
 	using System;
-	using Microsoft.Data.Odbc;
+	using System.Data.Odbc;
 	using System.Data;
 	using System.Collections;
 

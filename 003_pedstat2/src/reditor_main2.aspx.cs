@@ -10,6 +10,11 @@ namespace pedstat2
 	/// </summary>
 	public class reditor_main2 : System.Web.UI.Page
 	{
+		protected System.Web.UI.WebControls.Button Button1;
+		protected System.Web.UI.WebControls.Button Button2;
+		protected System.Web.UI.WebControls.Button Button3;
+		protected System.Web.UI.WebControls.Button Button4;
+
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 
@@ -30,6 +35,10 @@ namespace pedstat2
 		/// </summary>
 		private void InitializeComponent()
 		{    
+			this.Button1.Click += new System.EventHandler(this.Button1_Click);
+			this.Button2.Click += new System.EventHandler(this.Button2_Click);
+			this.Button3.Click += new System.EventHandler(this.Button3_Click);
+			this.Button4.Click += new System.EventHandler(this.Button4_Click);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 

@@ -5,7 +5,7 @@ namespace pedstat2
 	using System.Web;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
-	using Microsoft.Data.Odbc;
+	using System.Data.Odbc;
 	using System.IO;
 	using System.Xml;
 	using System.Collections;

@@ -1,0 +1,1 @@
+<%@ Application Inherits="pedstat2.Global" %>

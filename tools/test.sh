@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds everything, serves a copy of the site (so the tests' saves don't touch the shipped data
+# files), runs all tests under mono, and stops what it started.
+set -e
+top=$(cd "$(dirname "$0")/.." && pwd)
+cd "$top"
+dotnet build pedstat.slnx
+work=$(mktemp -d)
+cp -r 003_pedstat2/site "$work/site"
+export PORT=${PORT:-8090} SITE_DIR=$work/site RUN_DIR=$work/run
+trap 'bash "$top/tools/site.sh" stop; rm -rf "$work"' EXIT
+bash tools/site.sh start
+export SITE_URL=http://127.0.0.1:$PORT SITE_DIR
+MONO_IOMAP=all mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Tests.dll "$@"
