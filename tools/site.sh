@@ -4,6 +4,8 @@
 #   bash tools/site.sh stop     stop what start started
 # PORT (default 8080) is the HTTP port, FCGI_PORT (default PORT+1000) mono's;
 # SITE_DIR (default 003_pedstat2/site) is the folder served; RUN_DIR (default .run) holds logs and pids.
+# A local SMTP sink (Python's smtpd) on 127.0.0.1:25, the server Web.config names, writes the mails
+# it gets to RUN_DIR/mail.log (port 25 needs root).
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
 PORT=${PORT:-8080}
@@ -14,7 +16,7 @@ mkdir -p "$RUN_DIR/tmp"
 RUN_DIR=$(cd "$RUN_DIR" && pwd)
 
 stop() {
-	for p in nginx fastcgi; do
+	for p in nginx fastcgi smtp; do
 		if [ -f "$RUN_DIR/$p.pid" ]; then
 			kill "$(cat "$RUN_DIR/$p.pid")" 2>/dev/null || true
 			rm -f "$RUN_DIR/$p.pid"
@@ -54,6 +56,9 @@ CONF
 		--socket=tcp:127.0.0.1:$FCGI_PORT --printlog --loglevels=Standard \
 		> "$RUN_DIR/fastcgi.log" 2>&1 < /dev/null &
 	echo $! > "$RUN_DIR/fastcgi.pid"
+	nohup python3 -u -W ignore -m smtpd -n -c DebuggingServer 127.0.0.1:25 \
+		> "$RUN_DIR/mail.log" 2>&1 < /dev/null &
+	echo $! > "$RUN_DIR/smtp.pid"
 	nginx -p "$RUN_DIR" -c "$RUN_DIR/nginx.conf" -g 'daemon on;' 2>> "$RUN_DIR/nginx-error.log"
 	for i in $(seq 1 60); do
 		if curl -sf -o /dev/null "http://127.0.0.1:$PORT/reditor/reditor_main2.aspx"; then

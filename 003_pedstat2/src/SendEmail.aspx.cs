@@ -25,8 +25,8 @@ namespace pedstat2
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			TextBox2.Text =(string)Session["EmailAlgoName"] + " Added !";
-			TextBox3.Text = "Comments : \n\n\n" + (string)Session["EmailAlgoDescriptionShort"];
-			TextBox3.Text = TextBox3.Text + "*************************" + Session["EmailAlgoDescriptionLong"];
+			TextBox3.Text = "Comments : \n\n\n" + (string)Session["EmailAlgoShortDesc"];
+			TextBox3.Text = TextBox3.Text + "*************************" + Session["EmailAlgoLongDesc"];
 
 		}
 
@@ -57,7 +57,7 @@ namespace pedstat2
 			mail_to_Raldania.To = TextBox1.Text;
 			mail_to_Raldania.Subject = TextBox2.Text;
 			mail_to_Raldania.Body = TextBox3.Text;
-			SmtpMail.SmtpServer="192.168.0.104";
+			SmtpMail.SmtpServer=System.Configuration.ConfigurationSettings.AppSettings["SmtpServer"];
 			SmtpMail.Send(mail_to_Raldania);
 				
 				

@@ -44,6 +44,10 @@ namespace pedstat2 {
         /// Every R command from every mapping is listed, including duplicates, in document order.
         /// </summary>
         private void Page_Load(object sender, System.EventArgs e) {
+            // On a postback the list comes back from view state.
+            if(IsPostBack) {
+                return;
+            }
             XmlDocument rmappingxml = new XmlDocument();
             rmappingxml.Load(Server.MapPath("../pedstat/r_map.xml"));
             XmlNodeList rcommands = rmappingxml.SelectNodes("/rmapping/sublet_mapping/r_commands/step/command");

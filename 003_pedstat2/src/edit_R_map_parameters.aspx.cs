@@ -267,7 +267,7 @@ namespace pedstat2
 			while (rcomenum.MoveNext ())
 			{
 				if (!rcomenum.Current.ToString ().Trim ().Equals(""))
-					lRCommands.Items.Add (rcomenum.Current.ToString ());
+					lRCommands.Items.Add (rcomenum.Current.ToString ().Trim ());
 			}
 		}
 		

@@ -8,6 +8,7 @@
 <p><asp:Button id="Button2" runat="server" Text="Modify an R command mapping" /></p>
 <p><asp:Button id="Button3" runat="server" Text="New algorithm" /></p>
 <p><asp:Button id="Button4" runat="server" Text="Modify an algorithm" /></p>
+<p><a href="modify_classify_algo.aspx">Modify an algorithm class</a></p>
 </form>
 </body>
 </html>
