@@ -276,6 +276,27 @@ namespace landeza
 
 
     /// <summary>
+    /// The control's events as .NET events. The runtime creates the provider named here on the
+    /// control and hands each add and remove to it.
+    /// </summary>
+    [ComVisible(false), ComEventInterface(typeof(_DLandezaEvents), typeof(_DLandezaEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DLandezaEvents_Event
+    {
+        event _DLandezaEvents_RequestGraphEventHandler RequestGraph;
+    }
+
+
+    /// <summary>
+    /// The coclass interface: new PivotTable() creates PivotTableClass. It carries the table's
+    /// members and its event.
+    /// </summary>
+    [Guid("B351E704-B5B8-11CD-9FFA-08002B368EE7"), CoClass(typeof(PivotTableClass)), ComImport]
+    public interface PivotTable : IFensaraPivotTable, _DLandezaEvents_Event
+    {
+    }
+
+
+    /// <summary>
     /// This COM coclass is created through its CLSID. Its members are extern and dispatched into
     /// the native component. The ComSourceInterfaces string is a null-separated list ended by a
     /// double null, and it names _DLandezaEvents as the event source. Without it, handlers could
@@ -380,5 +401,7 @@ namespace landeza
         public virtual extern void set_DataFile([In, MarshalAs(UnmanagedType.BStr)] ref string retval);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x42)]
         public virtual extern bool InsertCategories([In, MarshalAs(UnmanagedType.Struct)] object rowDims, [In, MarshalAs(UnmanagedType.Struct)] object colDims, [In, MarshalAs(UnmanagedType.Struct)] object layerDims);
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DLandezaEvents_RequestGraphEventHandler RequestGraph;
     }
 }

@@ -143,6 +143,11 @@ namespace landeza {
             }
         }
         
+        event _DLandezaEvents_RequestGraphEventHandler landeza._DLandezaEvents_Event.RequestGraph {
+            add { this.add_RequestGraph(value); }
+            remove { this.remove_RequestGraph(value); }
+        }
+        
         /// <summary>
         /// The container must implement UCOMIConnectionPointContainer, or this cast throws. No COM
         /// call happens until the first handler is added.
@@ -152,7 +157,7 @@ namespace landeza {
         }
         
         public void Dispose() {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -239,5 +239,14 @@ namespace TelnoTec
         [System.Runtime.InteropServices.DispIdAttribute(58)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         public virtual extern void SetActiveDataset([System.Runtime.InteropServices.InAttribute()] int originator, [System.Runtime.InteropServices.InAttribute()] int sequence);
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event TelnoTec._DSPSSGCtlEvents_InitializationDoneEventHandler InitializationDone;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event TelnoTec._DSPSSGCtlEvents_DataHasDetachedEventHandler DataHasDetached;
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event TelnoTec._DSPSSGCtlEvents_NewSizeEventHandler NewSize;
     }
 }

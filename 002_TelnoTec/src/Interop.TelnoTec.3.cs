@@ -172,6 +172,22 @@ namespace TelnoTec {
     public delegate void _DSPSSGCtlEvents_NewSizeEventHandler(int Width, int Height);
     
     /// <summary>
+    /// The control's events as .NET events. The runtime creates the provider named here on the
+    /// control and hands each add and remove to it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(TelnoTec._DSPSSGCtlEvents), typeof(TelnoTec._DSPSSGCtlEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _DSPSSGCtlEvents_Event {
+        
+        event TelnoTec._DSPSSGCtlEvents_InitializationDoneEventHandler InitializationDone;
+        
+        event TelnoTec._DSPSSGCtlEvents_DataHasDetachedEventHandler DataHasDetached;
+        
+        event TelnoTec._DSPSSGCtlEvents_NewSizeEventHandler NewSize;
+    }
+    
+    /// <summary>
     /// The numbering has gaps: 4, 6, 11, 12 and 13 are not defined. Code that loops from 0 to
     /// Unknown, or that indexes an array by this value, will meet ids with no name.
     /// </summary>
@@ -862,6 +878,13 @@ namespace TelnoTec {
         bshp2DRectr = 0,
         
         bshp2DCirc = 1,
+    }
+    
+    /// <summary>
+    /// The shape of a box plot's whisker caps. No value of it is named here; the control's values
+    /// cross as the underlying integer.
+    /// </summary>
+    public enum fensaraWhiskerCapStyle {
     }
     
     [System.Runtime.InteropServices.GuidAttribute("F2CEF27F-CA7F-11D1-9447-00A0C973F2D0")]

@@ -236,8 +236,7 @@ namespace TelnoTec
         }
 
         /// <summary>
-        /// Sinks that are still advised are not unadvised here, because this method never touches
-        /// the helper list or the connection point.
+        /// Finalize, run here through reflection, unadvises the sinks that are still advised.
         /// </summary>
         public void Dispose()
         {
@@ -366,6 +365,15 @@ namespace TelnoTec
         void DumpText([In, MarshalAs(UnmanagedType.BStr)] ref string fname);
         [DispId(0x3a), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void SetActiveDataset([In] int originator, [In] int sequence);
+    }
+
+    /// <summary>
+    /// The control's coclass interface: new IFensaraIGraph() creates IFensaraIGraphClass. It carries
+    /// the control's members and its events.
+    /// </summary>
+    [Guid("45BDC065-C39C-11CF-BF2B-0020AFF9DF1B"), ComImport, CoClass(typeof(IFensaraIGraphClass))]
+    public interface IFensaraIGraph : ISPSSGraphCtrl, _DSPSSGCtlEvents_Event
+    {
     }
 
     /// <summary>
