@@ -72,6 +72,19 @@ public class SiteClient
 		return fields;
 	}
 
+	/// <summary>Posts the current page's multipart form as Post does, with a file in the named field.</summary>
+	public SiteClient Upload(string field, string fileName, string content, params string[] changes)
+	{
+		Dictionary<string, string> fields = Fields();
+		for (int i = 0; i < changes.Length; i += 2) fields[changes[i]] = changes[i + 1];
+		string boundary = "----SiteClient" + DateTime.Now.Ticks, part = "--" + boundary + "\r\nContent-Disposition: form-data; name=\"";
+		StringBuilder body = new StringBuilder();
+		foreach (KeyValuePair<string, string> f in fields)
+			body.Append(part).Append(f.Key).Append("\"\r\n\r\n").Append(f.Value).Append("\r\n");
+		body.Append(part).Append(field).Append("\"; filename=\"").Append(fileName).Append("\"\r\nContent-Type: text/plain\r\n\r\n").Append(content).Append("\r\n--" + boundary + "--\r\n");
+		return Send(Url, Encoding.UTF8.GetBytes(body.ToString()), "multipart/form-data; boundary=" + boundary);
+	}
+
 	public static string Attr(string tag, string name)
 	{
 		Match m = Regex.Match(tag, "\\b" + name + "=\"([^\"]*)\"", RegexOptions.IgnoreCase);

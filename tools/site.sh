@@ -50,6 +50,17 @@ http {
 	}
 }
 CONF
+	# The wizard's ODBC data source testdsn: the SQLite file that the upload page writes
+	# (Debian's libsqliteodbc, driver in 003_pedstat2/odbc/odbcinst.ini).
+	cat > "$RUN_DIR/odbc.ini" <<INI
+[testdsn]
+Driver=SQLite3
+Database=$SITE_DIR/pedstat/DB/upload_file.mdb
+Timeout=5000
+INI
+	# pedwiz_config.xml's outputdir: the served site's graphs folder, which EditDisplay shows.
+	sed -i "s|<outputdir>.*</outputdir>|<outputdir>$SITE_DIR/pedstat/graphs</outputdir>|" "$SITE_DIR/pedstat/pedwiz_config.xml"
+	ODBCSYSINI="$top/003_pedstat2/odbc" ODBCINI="$RUN_DIR/odbc.ini" \
 	MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$SITE_DIR" \
 		--socket=tcp:127.0.0.1:$FCGI_PORT --printlog --loglevels=Standard \
 		> "$RUN_DIR/fastcgi.log" 2>&1 < /dev/null &

@@ -10,5 +10,5 @@ cp -r 003_pedstat2/site "$work/site"
 export PORT=${PORT:-8090} SITE_DIR=$work/site RUN_DIR=$work/run
 trap 'bash "$top/tools/site.sh" stop; rm -rf "$work"' EXIT
 bash tools/site.sh start
-export SITE_URL=http://127.0.0.1:$PORT SITE_DIR
+export SITE_URL=http://127.0.0.1:$PORT SITE_DIR ODBCSYSINI=$top/003_pedstat2/odbc ODBCINI=$RUN_DIR/odbc.ini
 MONO_IOMAP=all mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Tests.dll "$@"

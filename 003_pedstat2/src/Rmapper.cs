@@ -81,7 +81,7 @@ namespace pedstat2
 				rmap_storage[i] = new string[steps.Count + 1];
 				rmap_storage[i][0] = program_commands.Item(i).InnerText;
 				for(int j = 0; j < steps.Count;j++)
-					rmap_storage[i][j+1] = steps.Item(j).InnerText;
+					rmap_storage[i][j+1] = steps.Item(j).SelectSingleNode("command").InnerText;
 			}
 		}
 		

@@ -84,7 +84,7 @@ namespace pedstat2
 					}
 				}
 
-				XmlNode programCommandNode = nodeXml2.NextSibling;
+				XmlNode programCommandNode = nodeXml2.NextSibling.NextSibling;
 
 				// now we are at the location where we are using the program commands 
 				// and building the sublets 

@@ -47,12 +47,14 @@ namespace pedstat2
 				dataset = new DataSet();	
 				dataset.ReadXml(Server.MapPath( "./dataTypeSel.xml"));
 				
+				// The lists are bound on the first request only: a post-back rebuilds their items
+				// from view state in table-row order (btnAdd_Click relies on item index i equalling
+				// row index i) with the posted check boxes, which binding again would throw away.
+				if(IsPostBack)
+					return;
 				DataList1.Visible = false;
 				Datalist2.Visible = false;
 
-				// Both lists are bound on every request, post-backs included, so their item order
-				// always matches the table rows; btnAdd_Click relies on item index i equalling row
-				// index i.
 				DataList1.DataSource = dataset.Tables["patinfo"].DefaultView;    
 				DataList1.DataBind();
 				

@@ -21,7 +21,6 @@ namespace pedstat2
 		protected System.Web.UI.WebControls.Label lblMsg;
 		protected System.Web.UI.HtmlControls.HtmlInputButton upload;
 		protected System.Web.UI.HtmlControls.HtmlInputFile myFile;
-		protected System.Data.OleDb.OleDbConnection oleDbConnection1;
 		protected System.Data.DataSet dataSet1;
 		protected System.Data.SqlClient.SqlConnection sqlConnection1;
 		protected System.Web.UI.WebControls.Label Label3;
@@ -50,7 +49,6 @@ namespace pedstat2
 		/// </summary>
 		private void InitializeComponent()
 		{    
-			this.oleDbConnection1 = new System.Data.OleDb.OleDbConnection();
 			this.dataSet1 = new System.Data.DataSet();
 			this.sqlConnection1 = new System.Data.SqlClient.SqlConnection();
 			((System.ComponentModel.ISupportInitialize)(this.dataSet1)).BeginInit();
@@ -67,14 +65,14 @@ namespace pedstat2
 		private void upload_ServerClick(object sender, System.EventArgs e)
 		{
 			string[] parseit = myFile.PostedFile.FileName.Split('\\');
-			myFile.PostedFile.SaveAs("c:\\inetpub\\wwwroot\\pedstat2\\upload\\" +  parseit[parseit.Length - 1]);
+			myFile.PostedFile.SaveAs(Server.MapPath("~/upload") + "/" +  parseit[parseit.Length - 1]);
 			lblMsg.Text = "File Upload Successful";
 
 			XmlDocument pedwiz_conf = new XmlDocument();
 			pedwiz_conf.Load(Server.MapPath("pedwiz_config.xml"));
 			XmlNode testdsn = pedwiz_conf.SelectSingleNode("/configurations/testdsn");
 			string dsn_name = testdsn.InnerText.Trim();
-			StreamReader sr = File.OpenText("c:\\inetpub\\wwwroot\\pedstat2\\upload\\" +  parseit[parseit.Length - 1]);
+			StreamReader sr = File.OpenText(Server.MapPath("~/upload") + "/" +  parseit[parseit.Length - 1]);
 
 			// now I need to open up the database and read the file (comma seperated);
 			ADODB.Connection conn;
