@@ -5,6 +5,9 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 
+// The site's tests share one served copy and its data files: they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// A browser's part against the started site (SITE_URL): it keeps the session cookie, follows
 /// redirects, and posts a page's form back with the fields a browser would send.
