@@ -4,11 +4,13 @@
 #   bash tools/site.sh stop     stop what start started
 # PORT (default 8080) is the HTTP port, FCGI_PORT (default PORT+1000) mono's;
 # SITE_DIR (default 003_pedstat2/site) is the folder served; RUN_DIR (default .run) holds logs and pids.
+# EXAMPLE_DIR (default 004_RichTextBoxControl/example), the RichTextBox's example, is served at /richtextbox/.
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
 PORT=${PORT:-8080}
 FCGI_PORT=${FCGI_PORT:-$((PORT + 1000))}
 SITE_DIR=$(cd "${SITE_DIR:-$top/003_pedstat2/site}" && pwd)
+EXAMPLE_DIR=$(cd "${EXAMPLE_DIR:-$top/004_RichTextBoxControl/example}" && pwd)
 RUN_DIR=${RUN_DIR:-$top/.run}
 mkdir -p "$RUN_DIR/tmp"
 RUN_DIR=$(cd "$RUN_DIR" && pwd)
@@ -50,7 +52,7 @@ http {
 	}
 }
 CONF
-	MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$SITE_DIR" \
+	MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$SITE_DIR",/richtextbox:"$EXAMPLE_DIR" \
 		--socket=tcp:127.0.0.1:$FCGI_PORT --printlog --loglevels=Standard \
 		> "$RUN_DIR/fastcgi.log" 2>&1 < /dev/null &
 	echo $! > "$RUN_DIR/fastcgi.pid"

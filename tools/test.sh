@@ -7,7 +7,8 @@ cd "$top"
 dotnet build pedstat.slnx
 work=$(mktemp -d)
 cp -r 003_pedstat2/site "$work/site"
-export PORT=${PORT:-8090} SITE_DIR=$work/site RUN_DIR=$work/run
+cp -r 004_RichTextBoxControl/example "$work/example"
+export PORT=${PORT:-8090} SITE_DIR=$work/site EXAMPLE_DIR=$work/example RUN_DIR=$work/run
 trap 'bash "$top/tools/site.sh" stop; rm -rf "$work"' EXIT
 bash tools/site.sh start
 export SITE_URL=http://127.0.0.1:$PORT SITE_DIR

@@ -857,7 +857,7 @@ namespace RichTextBoxControl
 			ViewState["InsertNames"] = new String[0];
 			ViewState["ImageMenuPath"] = this.ProcessWebPath("~/images");
 			ViewState["HyperlinkList"] = new String[0];
-			ViewState["HyperlinkName"] = new String[0];
+			ViewState["HyperlinkNames"] = new String[0];
 			ViewState["MenuCssClass"] = "";
 			ViewState["ParagraphList"] = "<body>,<h1>,<h2>,<h3>,<h4>,<h5>,<h6>,<dir>,<menu>,<pre>,<address>".Split(',');
 			ViewState["PasteAction"] = PasteMode.Normal;
@@ -1042,6 +1042,9 @@ namespace RichTextBoxControl
 			// Functions that do not have replaceable parameters coded into their function name, but instance-specific things could be in methods
 			builder.Append(this.GetScript_ButtonMouseOver());
 			builder.Append(this.GetScript_ButtonMouseOut());
+			builder.Append(this.GetScript_Command());
+			builder.Append(this.GetScript_SetStyle());
+			builder.Append(this.GetScript_InsertImageFromMenu());
 			builder.Append(RichTextBoxScript.CopyData(this.ClientID));
 			// replaces RTB_onKeyDown
 			builder.Append(RichTextBoxScript.OnKeyDown(this.ClientID,(this.ReturnKeyBehavior == BreakMode.LineBreak)));

@@ -35,13 +35,13 @@ namespace RichTextBoxControl.Common{
 
       private static string Html_AddQuotesToTag (Match m) {            
          string temp;
-         string mstr = "=([^\",^\\s,.]*)[\\s]";
+         string mstr = "=([^\"',^\\s,.]*)[\\s]";
          temp=Regex.Replace(m.ToString(), mstr, new MatchEvaluator(Html_AddQuotesToAttributeA));
 
          mstr = "\\s[^=\"]*=";
          temp=Regex.Replace(temp, mstr, new MatchEvaluator(Html_CapText));
 
-         mstr = "=([^\",^\\s,.]*)[>]";
+         mstr = "=([^\"',^\\s,.]*)[>]";
          temp=Regex.Replace(temp, mstr, new MatchEvaluator(Html_AddQuotesToAttributeB));
 
          return(temp);

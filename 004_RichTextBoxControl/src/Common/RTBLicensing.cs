@@ -34,6 +34,15 @@ namespace RichTextBoxControl.Common
 			return baseDateTime.AddDays(7);
 		}
 
+		/// <summary>
+		/// Whether the evaluation banner shows: this code holds no licence key, so it is always
+		/// unlicensed and always shows.
+		/// </summary>
+		internal static bool ShowLogo()
+		{
+			return true;
+		}
+
 		internal static Control GetEvaluationMessage(Unit width)
 		{
 			string text = "&nbsp;<font size=\"-1\" face=\"Tahoma\"><strong><font color=\"red\">Rich</font><font color=\"black\">TextBox</font></strong>&nbsp;";

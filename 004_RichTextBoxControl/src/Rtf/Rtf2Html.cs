@@ -457,7 +457,7 @@ namespace RichTextBoxControl.Rtf
 
         private void SetBold(RtfCommand c)
         {
-            if (c.Value == "")
+            if (c.Value != "0")
             {
                 this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfBoldFormatter());
             }
@@ -768,7 +768,7 @@ namespace RichTextBoxControl.Rtf
                     return;
 
                 case "strike":
-                    if (command.Value == "")
+                    if (command.Value != "0")
                     {
                         this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfStrikeFormatter());
                     }
@@ -838,6 +838,11 @@ namespace RichTextBoxControl.Rtf
         /// </summary>
         private void ParseText(RtfText text)
         {
+            if (this._currentParagraph == null)
+            {
+                this._currentParagraph = new RtfParagraph(false);
+                this._document.Add(this._currentParagraph);
+            }
             if ((this._document[this._document.Count - 1] is RtfCommand) && (((RtfCommand) this._document[this._document.Count - 1]).Name == "cell"))
             {
                 this._currentParagraph = new RtfParagraph(true);

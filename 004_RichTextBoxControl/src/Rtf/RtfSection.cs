@@ -33,6 +33,9 @@ namespace RichTextBoxControl.Rtf {
 
       public static RtfSection Parse(string s) {
          Regex cmdExpression = new Regex(@"^\\[a-zA-Z*'\|:\~\-]{1,20}[0-9]{0,10}", RegexOptions.Compiled);
+         // Control symbols that stand for a character become hex escapes, and a backslash that ends a
+         // line a \par, so that the loop below consumes them
+         s = Regex.Replace(s.Replace(@"\\", @"\'5c").Replace(@"\{", @"\'7b").Replace(@"\}", @"\'7d").Replace(@"\_", @"\'2d"), @"\\(?=\r?$)", @"\par", RegexOptions.Multiline);
 
          RtfSection root = null;
          RtfSection content = null;
