@@ -6,11 +6,13 @@
 # SITE_DIR (default 003_pedstat2/site) is the folder served; RUN_DIR (default .run) holds logs and pids.
 # A local SMTP sink (Python's smtpd) on 127.0.0.1:25, the server Web.config names, writes the mails
 # it gets to RUN_DIR/mail.log (port 25 needs root).
+# EXAMPLE_DIR (default 004_RichTextBoxControl/example), the RichTextBox's example, is served at /richtextbox/.
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
 PORT=${PORT:-8080}
 FCGI_PORT=${FCGI_PORT:-$((PORT + 1000))}
 SITE_DIR=$(cd "${SITE_DIR:-$top/003_pedstat2/site}" && pwd)
+EXAMPLE_DIR=$(cd "${EXAMPLE_DIR:-$top/004_RichTextBoxControl/example}" && pwd)
 RUN_DIR=${RUN_DIR:-$top/.run}
 mkdir -p "$RUN_DIR/tmp"
 RUN_DIR=$(cd "$RUN_DIR" && pwd)
@@ -63,7 +65,7 @@ INI
 	# pedwiz_config.xml's outputdir: the served site's graphs folder, which EditDisplay shows.
 	sed -i "s|<outputdir>.*</outputdir>|<outputdir>$SITE_DIR/pedstat/graphs</outputdir>|" "$SITE_DIR/pedstat/pedwiz_config.xml"
 	ODBCSYSINI="$top/003_pedstat2/odbc" ODBCINI="$RUN_DIR/odbc.ini" \
-	MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$SITE_DIR" \
+	MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$SITE_DIR",/richtextbox:"$EXAMPLE_DIR" \
 		--socket=tcp:127.0.0.1:$FCGI_PORT --printlog --loglevels=Standard \
 		> "$RUN_DIR/fastcgi.log" 2>&1 < /dev/null &
 	echo $! > "$RUN_DIR/fastcgi.pid"
