@@ -201,28 +201,13 @@ namespace TelnoTec
     }
 
     /// <summary>
-    /// The region that holds the plot. IFensaraIGraphPanels derives from it and redeclares these
-    /// members, DispIds 1 to 7, in the same vtable order. The IIDs of this interface and of the two
-    /// below are not in the type library's other declarations; they stand here as placeholders.
+    /// The region that holds the plot, as GetDataRegion returns it. No member of it is called here.
+    /// The IIDs of this interface and of the two below are not in the type library's other
+    /// declarations; they stand here as placeholders.
     /// </summary>
     [ComImport, Guid("B1EE9DAF-46B1-4A60-A666-A47692B51ADA"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IFensaraIGraphDataRegion
     {
-        [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IFensaraIGraphArea GetArea([Optional, In, MarshalAs(UnmanagedType.Struct)] ref object pQuery);
-        [DispId(2), ComAliasName("TelnoTec.FensaraOrientation")]
-        FensaraOrientation Orientation { [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: ComAliasName("TelnoTec.FensaraOrientation")] get; [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, ComAliasName("TelnoTec.FensaraOrientation")] set; }
-        [DispId(3)]
-        double Width { [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }
-        [DispId(4)]
-        double Height { [DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }
-        [DispId(5)]
-        double Depth { [DispId(5), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(5), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }
-        [DispId(6), ComAliasName("TelnoTec.FensaraIGraphTextFacing")]
-        FensaraIGraphTextFacing AxisTitlesFacing { [DispId(6), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: ComAliasName("TelnoTec.FensaraIGraphTextFacing")] get; [DispId(6), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, ComAliasName("TelnoTec.FensaraIGraphTextFacing")] set; }
-        [DispId(7), ComAliasName("TelnoTec.FensaraIGraphTextFacing")]
-        FensaraIGraphTextFacing AxisLabelsFacing { [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: ComAliasName("TelnoTec.FensaraIGraphTextFacing")] get; [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, ComAliasName("TelnoTec.FensaraIGraphTextFacing")] set; }
     }
 
     /// <summary>

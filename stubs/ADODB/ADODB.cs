@@ -3,7 +3,6 @@
 // SQLite database (Mono.Data.Sqlite), and a recordset runs its SQL on it.
 namespace ADODB
 {
-	using System;
 	using System.Text.RegularExpressions;
 	using Mono.Data.Sqlite;
 
@@ -18,8 +17,6 @@ namespace ADODB
 		public void Open(string ConnectionString, string UserID, string Password, int Options)
 		{
 			Match dbq = Regex.Match(ConnectionString, @"DBQ=([^;]*)", RegexOptions.IgnoreCase);
-			if (!dbq.Success)
-				throw new ArgumentException("No DBQ in the connection string: " + ConnectionString);
 			db = new SqliteConnection("Data Source=" + dbq.Groups[1].Value.Trim() + ";Version=3;");
 			db.Open();
 		}
