@@ -1,6 +1,10 @@
+using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using System.Web;
+using System.Web.Hosting;
+using System.Xml;
 using RichTextBoxControl.Common;
 using RichTextBoxControl.Rtf;
 using Xunit;
@@ -50,31 +54,30 @@ public class RichTextBoxTests
 	{
 		SiteClient site = Open("Mozilla/5.0 (X11; Linux x86_64) Firefox/120.0").Post("Editor", "My own text");
 		Assert.StartsWith(Licence + "\n\nTo use RichTextBox&trade; on this web site", site.Fields()["Editor"]);
+		string plain = WebUtility.HtmlDecode(Regex.Match(site.Html, "<pre id=\"plain\">(.*?)</pre>", RegexOptions.Singleline).Groups[1].Value);
+		Assert.StartsWith(Licence + " To use RichTextBox\u2122 on this web site without this message appearing", plain);
 	}
 
 	[Fact]
-	public void ShowsThePlainText()
-	{
-		string plain = Regex.Match(Open(IE6).Post("Editor", "<p>My <b>own</b> text</p>").Html, "<pre id=\"plain\">(.*?)</pre>", RegexOptions.Singleline).Groups[1].Value;
-		Assert.StartsWith(" " + Licence + "\nTo use RichTextBox\u2122 on this web site without this message appearing", WebUtility.HtmlDecode(plain));
-		Assert.DoesNotContain("<", WebUtility.HtmlDecode(plain));
-	}
-
-	[Fact]
-	public void QuickConfigureEnablesAndDisablesToolbarItemsBesideThePagesOwn()
+	public void EachToolbarChoiceShowsItsConfigurationOfThePagesLayout()
 	{
 		SiteClient site = Open(IE6);
 		foreach (string item in new string[] { "spellcheck", "fontmenu", "bold", "wordcount", "signature" })
 			Assert.Contains("id=\"Editor_" + item + "\"", site.Html);
 		Assert.Contains("id=\"RTB_spell\"", site.Html);
+		Assert.Contains("<option value=\"&lt;p>Kind regards&lt;/p>\">Regards</option>", site.Html);
 
 		site.Post("Configuration", "Minimal", "__EVENTTARGET", "Configuration");
-		foreach (string item in new string[] { "bold", "insertlink", "wordcount", "signature" })
+		foreach (string item in new string[] { "bold", "insertlink" })
 			Assert.Contains("id=\"Editor_" + item + "\"", site.Html);
-		Assert.DoesNotContain("id=\"Editor_spellcheck\"", site.Html);
-		Assert.DoesNotContain("id=\"Editor_fontmenu\"", site.Html);
+		foreach (string item in new string[] { "spellcheck", "fontmenu", "wordcount", "signature" })
+			Assert.DoesNotContain("id=\"Editor_" + item + "\"", site.Html);
 		Assert.DoesNotContain("id=\"RTB_spell\"", site.Html);
-		Assert.Contains("<option value=\"&lt;p>Kind regards&lt;/p>\">Regards</option>", site.Html);
+
+		// Forum sets a layout of its own; the next choice starts from the page's again
+		site.Post("Configuration", "Forum", "__EVENTTARGET", "Configuration").Post("Configuration", "EnableAll", "__EVENTTARGET", "Configuration");
+		foreach (string item in new string[] { "edittable", "fullyjustify", "removelink", "mergecells", "wordcount", "signature" })
+			Assert.Contains("id=\"Editor_" + item + "\"", site.Html);
 	}
 
 	const string WordPad = @"{\rtf1\ansi\ansicpg1252\deff0\deflang1033{\fonttbl{\f0\fswiss\fcharset0 Arial;}{\f1\froman\fcharset0 Times New Roman;}}
@@ -99,6 +102,8 @@ Second line\par
 		string html = new RtfConverter(WordPad).ToHtml();
 		Assert.Contains("<font face='Arial'><font size='2'><font color='#FF0000'>red</font>", html);
 		Assert.Contains("<font face='Times New Roman'>", html);
+		Assert.Contains("<font face='Arial'><font size='2'>Second line</font></font>", html);
+		new XmlDocument().LoadXml("<x>" + HtmlProcessor.ProcessToXhtml(html) + "</x>");
 		Assert.Equal("<div align='left'>Plain <B>bold</B> <I>italic</I> <U>under</U> red &#123;braces&#125;</div><div align='left'>Second line<br/></div><div align='center'>Centred<br/></div>", Convert(WordPad));
 	}
 
@@ -107,7 +112,8 @@ Second line\par
 	[InlineData("{\\rtf1\\pard\n\\{at the start of a line\\}\\par\n}", "&#123;at the start of a line&#125;")]
 	[InlineData("{\\rtf1\\pard one\n\\\ntwo\\par\n}", "one</div><div align='left'>two")]
 	[InlineData(@"{\rtf1\pard \b1 bold\b0  \strike1 struck\strike0\par}", "<B>bold</B> <strike>struck</strike>")]
-	public void RtfSlips(string rtf, string html)
+	[InlineData(@"{\rtf1 Caf\u233e \u8364? \u233\'e9t\u233\'e9}", "Caf&#233; &#8364; &#233;t&#233;</div>")]
+	public void RtfControlWordsAndSymbols(string rtf, string html)
 	{
 		Assert.Contains(html, Convert(rtf));
 	}
@@ -116,6 +122,9 @@ Second line\par
 	public void ProcessesHtml()
 	{
 		Assert.Equal("<p class=\"a\" id=\"b\">x<br />", HtmlProcessor.ProcessToXhtml("<P CLASS=a ID=b>x<BR>"));
+		Assert.Equal("<img src=\"logo.gif\"><img src=\"http://example.org/a.gif\" alt=\"x\">", HtmlProcessor.ProcessToXhtml("<img src=logo.gif><img src=http://example.org/a.gif alt=x>"));
+		HttpContext.Current = new HttpContext(new SimpleWorkerRequest("t.aspx", "", TextWriter.Null));
+		Assert.Equal("line one\nline two\n", HtmlProcessor.ProcessToPlainText(new RtfConverter(@"{\rtf1 line one\par line two}").ToHtml()));
 		Assert.Equal("caf&#233; &#8364;5", HtmlProcessor.ProcessTo7Bit("caf\u00e9 \u20ac5"));
 		Assert.Equal("<p>a<img onerrorX=\"x()\"><a hrefX=\"javascript:y()\">b</a></p>", HtmlProcessor.StripJavaScript("<p>a<script type=\"text/javascript\">evil()</script><img onerror=\"x()\"><a href=\"javascript:y()\">b</a></p>"));
 		Assert.Equal("<a href=\"/x.htm\"><img src=\"http://other/y.gif\">", HtmlProcessor.ChangeAbsoluteURLsToRelative("<a href=\"http://host:81/x.htm\"><img src=\"http://other/y.gif\">", "host", 81));

@@ -1,16 +1,19 @@
-<%@ Page Language="C#" %>
+<%@ Page Language="C#" ContentType="text/html; charset=utf-8" %>
 <%@ Register TagPrefix="rtb" Namespace="RichTextBoxControl" Assembly="RichTextBoxControl" %>
 <%@ Import Namespace="RichTextBoxControl" %>
 <script runat="server">
-	// The toolbar configuration chosen in the list, and a button and a menu of the page's own
+	// The toolbar configuration chosen in the list, on the control's layout with a last row of the
+	// page's own button and menu; each choice starts from that layout, as Forum sets one of its own
 	void Page_Load(object sender, EventArgs e)
 	{
-		Editor.QuickConfigure((Config) Enum.Parse(typeof(Config), Configuration.SelectedValue));
 		if (!IsPostBack)
 		{
+			ViewState["Layout"] = Editor.ToolbarLayout + ":wordcount,signature";
 			Editor.CreateToolbarButton("wordcount", "Count the characters", "var doc = RTB_Format('Editor'); if (doc) alert(doc.body.innerText.length)");
 			Editor.CreateToolbarMenu(new ToolbarMenu("signature", "Signature", new string[] { "Regards", "Thanks" }, new string[] { "<p>Kind regards</p>", "<p>Many thanks</p>" }, "RTB_InsertHtml('Editor', this.value)"));
 		}
+		Editor.ToolbarLayout = (string) ViewState["Layout"];
+		Editor.QuickConfigure((Config) Enum.Parse(typeof(Config), Configuration.SelectedValue));
 	}
 </script>
 <html>

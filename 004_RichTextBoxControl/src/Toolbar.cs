@@ -11,22 +11,53 @@ namespace RichTextBoxControl
 {
 	/// <summary>
 	/// The editor's toolbar: the rows of its layout (":" starts a row) of enabled buttons and menus,
-	/// each acting on the editor (the iframe ClientID + "_x5"), and a last row of the page's own
-	/// buttons and menus that the layout does not name. The page's own are kept in the control's
-	/// ViewState, so that they stay after a postback.
+	/// each acting on the editor (the iframe ClientID + "_x5"); the page's own buttons and menus
+	/// show where the layout names them. The page's own are kept in the control's ViewState, so
+	/// that they stay after a postback.
 	/// </summary>
 	internal class Toolbar
 	{
-		public string ButtonCssClass, ButtonImagePath, ColorPickerPath, EmoticonImagePath, HelpUrl, ImageMenuPath, Layout, MenuCssClass, ToolbarErrorText;
-		public int ButtonImageHeight, ButtonImageWidth, SeparatorImageWidth, SeparatorImageHeight, Spacing, TableDefaultRows, TableDefaultColumns;
-		public bool ButtonRolloversAreEnabled, Enabled;
+		public string ButtonCssClass;
+		public string ButtonImagePath;
+		public string ColorPickerPath;
+		public string EmoticonImagePath;
+		public string HelpUrl;
+		public string ImageMenuPath;
+		public string Layout;
+		public string MenuCssClass;
+		public string ToolbarErrorText;
+		public int ButtonImageHeight;
+		public int ButtonImageWidth;
+		public int SeparatorImageWidth;
+		public int SeparatorImageHeight;
+		public int Spacing;
+		public int TableDefaultRows;
+		public int TableDefaultColumns;
+		public bool ButtonRolloversAreEnabled;
+		public bool Enabled;
 		public ButtonType ButtonType;
-		public Color BackColor, BorderColor;
+		public Color BackColor;
+		public Color BorderColor;
 		public Color[] FontForeColors;
 		public BorderStyle BorderStyle;
 		public Unit BorderWidth;
 		public HorizontalAlign HorizontalAlign;
-		public string[] EmoticonList, EmoticonNames, FontForeColorNames, FontList, FontSizeList, HyperlinkList, HyperlinkNames, ImageList, ImageNames, InsertList, InsertNames, ParagraphList, ParagraphNames, StyleList, StyleNames, Symbols;
+		public string[] EmoticonList;
+		public string[] EmoticonNames;
+		public string[] FontForeColorNames;
+		public string[] FontList;
+		public string[] FontSizeList;
+		public string[] HyperlinkList;
+		public string[] HyperlinkNames;
+		public string[] ImageList;
+		public string[] ImageNames;
+		public string[] InsertList;
+		public string[] InsertNames;
+		public string[] ParagraphList;
+		public string[] ParagraphNames;
+		public string[] StyleList;
+		public string[] StyleNames;
+		public string[] Symbols;
 
 		// Buttons that run one editing command: the toolbar command=the command the editor runs
 		private const string EditCommands = "bold=Bold,italic=Italic,underline=Underline,superscript=SuperScript,subscript=SubScript,strikethrough=StrikeThrough,leftjustify=JustifyLeft,centerjustify=JustifyCenter,rightjustify=JustifyRight,fullyjustify=JustifyFull,numberedlist=InsertOrderedList,bullets=InsertUnorderedList,outdent=Outdent,indent=Indent,cut=Cut,copy=Copy,paste=Paste,undo=Undo,redo=Redo,removelink=Unlink,insertrule=InsertHorizontalRule,print=Print,removeformatting=RemoveFormat,selectall=SelectAll,absolutelyposition=AbsolutePosition";
@@ -89,17 +120,11 @@ namespace RichTextBoxControl
 			Add(new ToolbarButton(name, title, onclick));
 		}
 
-		// A new item replaces the page's own item of its name
 		public void Add(ToolbarElement item)
 		{
 			ArrayList own = (ArrayList) _viewState["ToolbarOwnItems"];
 			if (own == null)
 				own = new ArrayList();
-			for (int i = own.Count - 1; i >= 0; i--)
-			{
-				if (((ToolbarElement) own[i]).Name == item.Name)
-					own.RemoveAt(i);
-			}
 			own.Add(item);
 			_viewState["ToolbarOwnItems"] = own;
 		}
@@ -152,18 +177,11 @@ namespace RichTextBoxControl
 			Put(new ToolbarMenu("insertmenu", null, InsertNames, InsertList, "RTB_InsertHtml(" + id + ",this.value)"));
 
 			ArrayList own = (ArrayList) _viewState["ToolbarOwnItems"];
-			string lastRow = "";
 			if (own != null)
 			{
 				foreach (ToolbarElement item in own)
-				{
 					Put(item);
-					if (!CommandIsInLayout(item.Name))
-						lastRow += "," + item.Name.ToLower(CultureInfo.InvariantCulture);
-				}
 			}
-			if (lastRow.Length > 0)
-				Layout += ":" + lastRow.Substring(1);
 		}
 
 		private void Put(ToolbarElement item)

@@ -35,13 +35,13 @@ namespace RichTextBoxControl.Common{
 
       private static string Html_AddQuotesToTag (Match m) {            
          string temp;
-         string mstr = "=([^\"',^\\s,.]*)[\\s]";
+         string mstr = "=([^\"',^\\s,]*)[\\s]";
          temp=Regex.Replace(m.ToString(), mstr, new MatchEvaluator(Html_AddQuotesToAttributeA));
 
          mstr = "\\s[^=\"]*=";
          temp=Regex.Replace(temp, mstr, new MatchEvaluator(Html_CapText));
 
-         mstr = "=([^\"',^\\s,.]*)[>]";
+         mstr = "=([^\"',^\\s,]*)[>]";
          temp=Regex.Replace(temp, mstr, new MatchEvaluator(Html_AddQuotesToAttributeB));
 
          return(temp);
@@ -136,6 +136,7 @@ namespace RichTextBoxControl.Common{
 			result=Regex.Replace(result,"<p>","\n\n",RegexOptions.Singleline|RegexOptions.IgnoreCase);
 			result=Regex.Replace(result,"</p>","\n\n",RegexOptions.Singleline|RegexOptions.IgnoreCase);
 			result=Regex.Replace(result,"<hr>","\n",RegexOptions.Singleline|RegexOptions.IgnoreCase);
+			result=Regex.Replace(result,"</div>","\n",RegexOptions.Singleline|RegexOptions.IgnoreCase);
 			result=Regex.Replace(result,"<!--.*?-->","",RegexOptions.Singleline|RegexOptions.IgnoreCase);
 			result=Regex.Replace(result,"</h2>","\n",RegexOptions.Singleline|RegexOptions.IgnoreCase);
 			result=Regex.Replace(result,"</h3>","\n",RegexOptions.Singleline|RegexOptions.IgnoreCase);

@@ -187,8 +187,8 @@ namespace RichTextBoxControl.Rtf
         }
 
         /// <summary>
-        /// Begin tags are written in list order and end tags in that same order, so nested
-        /// formatters close in the order they opened, not reversed.
+        /// Begin tags are written in list order and end tags in reverse, so nested formatters close
+        /// innermost first.
         /// </summary>
         private void ToHtml(RtfText text)
         {
@@ -202,9 +202,9 @@ namespace RichTextBoxControl.Rtf
             this._writer.Write(text.Text);
             if (text.Format != null)
             {
-                foreach (RichTextBoxControl.Rtf.Formatters.RtfFormatter formatter2 in text.Format.Formatters)
+                for (int counter = text.Format.Formatters.Count - 1; counter >= 0; counter--)
                 {
-                    formatter2.ToHtmlEnd(this._writer);
+                    ((RichTextBoxControl.Rtf.Formatters.RtfFormatter) text.Format.Formatters[counter]).ToHtmlEnd(this._writer);
                 }
             }
         }
@@ -470,9 +470,16 @@ namespace RichTextBoxControl.Rtf
         private void SetColor(RtfCommand c)
         {
             // Colour indices are shifted down by one because the table is numbered from 0 past its
-            // leading entry; index 0 yields only "#".
-            string str = "#" + ((string) this._colorTable[Convert.ToInt32(c.Value) - 1]);
-            this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfFontColorFormatter(str));
+            // leading entry; index 0, the default colour, removes any colour.
+            if (c.Value != "0")
+            {
+                string str = "#" + ((string) this._colorTable[Convert.ToInt32(c.Value) - 1]);
+                this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfFontColorFormatter(str));
+            }
+            else
+            {
+                this._currentContext.Delete(typeof(RichTextBoxControl.Rtf.Formatters.RtfFontColorFormatter));
+            }
         }
 
         private void SetFont(RtfCommand c)

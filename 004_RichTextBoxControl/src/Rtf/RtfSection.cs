@@ -35,7 +35,8 @@ namespace RichTextBoxControl.Rtf {
          Regex cmdExpression = new Regex(@"^\\[a-zA-Z*'\|:\~\-]{1,20}[0-9]{0,10}", RegexOptions.Compiled);
          // Control symbols that stand for a character become hex escapes, and a backslash that ends a
          // line a \par, so that the loop below consumes them
-         s = Regex.Replace(s.Replace(@"\\", @"\'5c").Replace(@"\{", @"\'7b").Replace(@"\}", @"\'7d").Replace(@"\_", @"\'2d"), @"\\(?=\r?$)", @"\par", RegexOptions.Multiline);
+         s = s.Replace(@"\\", @"\'5c").Replace(@"\{", @"\'7b").Replace(@"\}", @"\'7d").Replace(@"\_", @"\'2d");
+         s = Regex.Replace(s, @"\\(?=\r?$)", @"\par", RegexOptions.Multiline);
 
          RtfSection root = null;
          RtfSection content = null;
@@ -65,6 +66,10 @@ namespace RichTextBoxControl.Rtf {
                      wsMatcher = new Regex(@"^;").Match(v);
                      if (wsMatcher.Success) {
                         v = v.Substring(1);
+                     }
+                     // The character after \uN (a \'xx counts as one) stands for it where Unicode is not read
+                     if (v != "" && Regex.IsMatch(cmdMatcher.Value, @"^\\u-?[0-9]")) {
+                        v = v.Substring(v.StartsWith(@"\'") ? 4 : 1);
                      }
                   }
                } else if (v.StartsWith(@"}") || v == "}") {
