@@ -21,12 +21,26 @@ namespace pedstat2
 				cmbAlgo.Items.Add(name.InnerText);
 		}
 
+		#region Web Form Designer generated code
 		override protected void OnInit(EventArgs e)
 		{
-			this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
-			this.Load += new System.EventHandler(this.Page_Load);
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
 			base.OnInit(e);
 		}
+		
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
 
 		private void btnStart_Click(object sender, System.EventArgs e)
 		{

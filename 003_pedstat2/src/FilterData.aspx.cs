@@ -21,12 +21,26 @@ namespace pedstat2
 				listColumns.Items.Add(ti.getDisplay() + " (" + ti.getTable() + "." + ti.getColumn() + ")");
 		}
 
+		#region Web Form Designer generated code
 		override protected void OnInit(EventArgs e)
 		{
-			this.btnnext.Click += new System.EventHandler(this.btnnext_Click);
-			this.Load += new System.EventHandler(this.Page_Load);
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
 			base.OnInit(e);
 		}
+		
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.btnnext.Click += new System.EventHandler(this.btnnext_Click);
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
 
 		private void btnnext_Click(object sender, System.EventArgs e)
 		{
