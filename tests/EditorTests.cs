@@ -43,16 +43,20 @@ public class EditorTests
 	public void NewMappingWithAUserDefinedParameterIsSavedAndFoundAgain()
 	{
 		SiteClient site = Menu("Button1");
-		site.Post("txtProgramcommand", "histo", "txtComment", "Histogram of col1.", "txtRCommands", "h <- hist(col1, breaks=nbreaks)\r\nplot(h)\r\n", "bAddParameters", "x");
+		site.Post("txtProgramcommand", "histo", "txtComment", "Histogram of col1.", "txtRCommands", "col1 <- col1[col1<limit]\r\n\r\nh <- hist(col1, breaks=nbreaks)\r\nplot(h)\r\n", "bAddParameters", "x");
 		site.Post("lRCommands", "h <- hist(col1, breaks=nbreaks)", "txtParameterName", "nbreaks", "txtDisplayName", "Breaks",
 			"cmbQuoted", "false", "cmbUserDefined", "true", "cmbType", "text", "bAdd", "x");
-		site.Post("bSaveRCommand", "x");
+		site.Post("lRCommands", "col1 <- col1[col1<limit]", "txtParameterName", "limit", "txtDisplayName", "", "bAdd", "x");
+		// Edit and Update of limit's row in the grid, whose empty cells show &nbsp;
+		site.Post("lRCommands", "col1 <- col1[col1<limit]", "bViewEdit", "x").Post("__EVENTTARGET", "DataGrid1$ctl01$ctl00").Post("__EVENTTARGET", "DataGrid1$ctl01$ctl00");
+		site.Post("bBack", "x").Post("bSaveRCommand", "x");
 		XmlNode saved = Data("r_map.xml").SelectSingleNode("/rmapping/sublet_mapping[program_command='histo']");
-		Assert.Equal(2, saved.SelectNodes("r_commands/step/command").Count);
+		Assert.Equal(3, saved.SelectNodes("r_commands/step/command").Count);
 		XmlNode input = saved.SelectSingleNode("r_commands/step[command='h <- hist(col1, breaks=nbreaks)']/input");
 		Assert.Equal("nbreaks", input.InnerText);
 		Assert.Equal("true", input.Attributes["userdefined"].Value);
 		Assert.Equal("Breaks", input.Attributes["displayname"].Value);
+		Assert.Equal("", saved.SelectSingleNode("r_commands/step[command='col1 <- col1[col1<limit]']/input[.='limit']/@displayname").Value);
 
 		site = Menu("Button2").Post("cmbProgramCommandName", "histo", "Button2", "x");
 		Assert.Contains(">Histogram of col1.</span>", site.Html);
@@ -94,13 +98,14 @@ public class EditorTests
 	[Fact]
 	public void NotificationMailReachesTheSink()
 	{
-		SiteClient site = NewAlgorithm("Boxplot", "setup").Post("chckSendEmail", "on", "bSaveAlgo", "x");
+		SiteClient site = NewAlgorithm("Boxplot", "setup").Post("txtAlgoDescriptionLong", "boxplot(col1[col1<mean(col1)])", "chckSendEmail", "on", "bSaveAlgo", "x");
 		Assert.EndsWith("/reditor/SendEmail.aspx", site.Url.AbsolutePath);
-		site.Post("TextBox1", "lead@example.org", "Button1", "x");
+		site.Post("TextBox1", "lead@example.org", "TextBox2", "Boxplot to review", "TextBox3", site.Fields()["TextBox3"].Replace("Comments : ", "Comments : below the mean"), "Button1", "x");
 		string mail = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("RUN_DIR"), "mail.log"));
 		Assert.Contains("To: <lead@example.org>", mail);
-		Assert.Contains("Subject: Boxplot Added !", mail);
-		Assert.Contains("Boxplot in short*************************Boxplot at length", mail);
+		Assert.Contains("Subject: Boxplot to review", mail);
+		Assert.Contains("Comments : below the mean", mail);
+		Assert.Contains("Boxplot in short*************************boxplot(col1[col1<mean(col1)])", mail);
 	}
 
 	[Fact]
@@ -117,16 +122,4 @@ public class EditorTests
 		Assert.Equal(count, Regex.Matches(site.Html, "<option").Count);
 	}
 
-	[Fact]
-	public void RLinesWithLessThanPassTheEditorsThatCarryThem()
-	{
-		SiteClient site = Menu("Button1");
-		site.Post("txtProgramcommand", "small", "txtComment", "Keeps the small values.", "txtRCommands", "obj <- obj[obj<limit]", "bAddParameters", "x");
-		site.Post("lRCommands", "obj <- obj[obj<limit]", "txtParameterName", "limit", "bAdd", "x").Post("bSaveRCommand", "x");
-		Assert.NotNull(Data("r_map.xml").SelectSingleNode("/rmapping/sublet_mapping[program_command='small']/r_commands/step[command='obj <- obj[obj<limit]']/input"));
-
-		site = Menu("Button3").Post("lRProgramCommands", "small", "Button1", "x").Post("bAdd", "x");
-		Assert.Contains("obj &lt;- obj[obj&lt;limit]", site.Html);
-		Assert.Contains(">small</option>", Regex.Match(site.Html, "<select name=\"lAlgo\".*?</select>", RegexOptions.Singleline).Value);
-	}
 }

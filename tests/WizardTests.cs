@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Hosting;
 using Xunit;
@@ -16,10 +17,9 @@ public class WizardTests
 		SiteClient site = new SiteClient().Get("/pedstat/ChooseAlgo.aspx");
 		site.Post("cmbAlgo", "Linear regression", "btnStart", "Start");
 		Assert.EndsWith("/pedstat/dataTypeSel.aspx", site.Url.AbsolutePath);
-		site.Post("DataList1$ctl01$chck11", "on", "btnAdd", "Add to basket"); // Sex
-		site.Post("DataList1$ctl01$chck11", null, "DataList1$ctl02$chck11", "on", "btnAdd", "Add to basket"); // Age
+		site.Post("DataList1$ctl01$chck11", "on", "DataList1$ctl02$chck11", "on", "btnAdd", "Add to basket"); // Sex, Age
 		site.Post("listBasket", "Sex_Analyze", "btnRemove", "Remove from basket");
-		site.Post("DataList1$ctl02$chck11", null, "Image2.x", "1", "Image2.y", "1");
+		site.Post("Image2.x", "1", "Image2.y", "1");
 		site.Post("Datalist2$ctl01$chck21", "on", "Datalist2$ctl01$chck22", "on", "btnAdd", "Add to basket"); // Height
 		Assert.Contains(">Age (months)_Analyze</option>", site.Html);
 		Assert.Contains(">Height_AnalyzeFilter</option>", site.Html);
@@ -56,21 +56,24 @@ public class WizardTests
 	[Fact]
 	public void UploadedCsvLandsInTesttabAndFeedsTheScript()
 	{
-		// The test path runs the algorithm being composed in the editor (Session "algo_contents").
+		// The editor's button opens the test path, which runs the algorithm being composed there
+		// (Session "algo_contents").
 		SiteClient site = new SiteClient().Get("/reditor/edit_R_Algo.aspx");
 		foreach (string command in new string[] { "connectdb", "sqlquery", "lsfit" })
 			site.Post("lRProgramCommands", command, "bAdd", "Add >");
-		site.Get("/pedstat/test_compile_algo.aspx").Upload("myFile", "kids.csv", "name,sex,height\r\nAnn,F,101\r\nO'Brien,M,95\r\nBo,M,110\r\n", "upload", "Upload");
+		site.Post("__EVENTTARGET", "bTestCompile");
+		site.Get(Regex.Match(site.Html, "window.open\\('([^']*)'").Groups[1].Value);
+		site.Upload("myFile", "kids.csv", "name,sex,height\r\nAnn,F,101\r\nO'Brien,M,95\r\nBo,M,110\r\n", "upload", "Upload");
 		Assert.EndsWith("/pedstat/MapDataAlgo.aspx", site.Url.AbsolutePath);
-		Assert.Contains("<option value=\"[height]\">", site.Html);
+		Assert.Contains("<option value=\"height\">", site.Html);
 		Assert.Equal(new object[] { "Ann", "O'Brien", "Bo" }, Analyzed("[name]").getCardinality().ToArray());
 
-		site.Post("col1", "[sex]", "col2", "[height]", "Button1", "Run");
+		site.Post("col1", "sex", "col2", "height", "Button1", "Run");
 		Assert.EndsWith("/pedstat/EditDisplay.aspx", site.Url.AbsolutePath);
 		Assert.Equal(new string[] {
 			"channel <- odbcConnect(\"testdsn\")",
 			"obj <- sqlQuery(channel, \"select [name],[sex],[height] from testtab\")", "attach(obj)",
-			"obj <- lsfit([sex], [height])" }, Script());
+			"obj <- lsfit(sex, height)" }, Script());
 	}
 
 	[Fact]

@@ -24,6 +24,8 @@ namespace pedstat2
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			if(IsPostBack)
+				return;
 			TextBox2.Text =(string)Session["EmailAlgoName"] + " Added !";
 			TextBox3.Text = "Comments : \n\n\n" + (string)Session["EmailAlgoShortDesc"];
 			TextBox3.Text = TextBox3.Text + "*************************" + Session["EmailAlgoLongDesc"];

@@ -195,6 +195,8 @@ namespace pedstat2
 							string displayName = dataset.Tables["patinfo"].Rows[i]["display"].ToString() ;
 							string hiddenValue  = tableName+"#"+columnName+"#"+optionsSelected+"#"+displayName;
 							hiddenList.Items.Add(hiddenValue);
+							((CheckBox)DataList1.Items[i].FindControl("chck11")).Checked = false;
+							((CheckBox)DataList1.Items[i].FindControl("chck12")).Checked = false;
 						}
 					}
 				}
@@ -227,7 +229,8 @@ namespace pedstat2
 							string displayName = dataset.Tables["measurement"].Rows[i]["display"].ToString() ;
 							string hiddenValue  = tableName+"#"+columnName+"#"+optionsSelected+"#"+displayName;
 							hiddenList.Items.Add(hiddenValue);
-							
+							((CheckBox)Datalist2.Items[i].FindControl("chck21")).Checked = false;
+							((CheckBox)Datalist2.Items[i].FindControl("chck22")).Checked = false;
 						}
 					}
 				}

@@ -64,6 +64,8 @@ namespace pedstat2 {
         
         protected System.Web.UI.WebControls.Label Label5;
         
+        protected System.Web.UI.HtmlControls.HtmlInputButton bTestCompile;
+        
         private void Page_Load(object sender, System.EventArgs e) {
         }
         
@@ -131,6 +133,7 @@ namespace pedstat2 {
             this.ImageButton1.Click += new System.Web.UI.ImageClickEventHandler(this.ImageButton1_Click);
             this.ImageButton2.Click += new System.Web.UI.ImageClickEventHandler(this.ImageButton2_Click);
             this.bSearch.Click += new System.EventHandler(this.bSearch_Click);
+            this.bTestCompile.ServerClick += new System.EventHandler(this.bTestCompile_ServerClick);
             this.Load += new System.EventHandler(this.Page_Load);
         }
         

@@ -188,11 +188,11 @@ namespace pedstat2
 			int key = -1;
 			while (com_in.MoveNext ())
 			{
-				key ++;
 				XmlNode stepchild = rdoc.CreateElement ("step");
 				XmlNode stepchildchild = rdoc.CreateElement ("command");
 			   if (com_in.Current.ToString().Trim().Equals(""))  {}
 			   else {
+				key ++;
 				XmlCDataSection CData = rdoc.CreateCDataSection (com_in.Current.ToString ().Replace ("\r","").Replace ("\r",""));
 
 				stepchildchild.AppendChild (CData);

@@ -129,6 +129,8 @@ namespace pedstat2
 			{
 				cell[i-2] = new TextBox();
 				cell[i-2] = (TextBox)((TableRow)e.Item).Cells[i].Controls[0];
+				if (cell[i-2].Text == "&nbsp;")
+					cell[i-2].Text = "";
 				/*the foll. line of code loads the changes made to the
 				appropriate field of the said record in the dataset - which is
 				the DataSource for the DataGrid*/

@@ -140,7 +140,7 @@ namespace pedstat2
 			{
 				TableInfo tableInfo = new TableInfo();
 				tableInfo.setTable("testtab");
-				tableInfo.setColumn(QuoteName(columns[count]));
+				tableInfo.setColumn(columns[count]);
 				tableInfo.setDisplay(columns[count]);
 				sel_set[0].Add(tableInfo);
 				sel_set[1].Add("analyze"); 

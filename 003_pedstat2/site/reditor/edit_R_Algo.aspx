@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="false" Inherits="pedstat2.edit_R_Algo" ValidateRequest="false" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="pedstat2.edit_R_Algo" %>
 <html>
 <head><title>Algorithm</title></head>
 <body>
@@ -30,7 +30,8 @@
 <asp:Label id="lblCommandDescription" runat="server" /><br />
 <asp:TextBox id="txtRCommands" runat="server" TextMode="MultiLine" Rows="4" Columns="60" ReadOnly="True" /></p>
 <p><asp:CheckBox id="chckSendEmail" runat="server" Text="Send a notification mail" />
-<asp:Button id="bSaveAlgo" runat="server" Text="Save" /></p>
+<asp:Button id="bSaveAlgo" runat="server" Text="Save" />
+<input type="button" id="bTestCompile" runat="server" value="Test with a CSV file" onclick="window.open('../pedstat/test_compile_algo.aspx')" /></p>
 </form>
 </body>
 </html>

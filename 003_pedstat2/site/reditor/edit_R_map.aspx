@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="false" Inherits="pedstat2.edit_R_map" ValidateRequest="false" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="pedstat2.edit_R_map" %>
 <html>
 <head><title>R command mapping</title></head>
 <body>

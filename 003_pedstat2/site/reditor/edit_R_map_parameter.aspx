@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="false" Inherits="pedstat2.edit_R_map_parameters" ValidateRequest="false" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="pedstat2.edit_R_map_parameters" %>
 <html>
 <head><title>Parameters of an R command mapping</title></head>
 <body>

@@ -363,7 +363,7 @@ using pedstat2;
 		 
 		  REngine engine = new REngine ();
 		
-          string op=engine.executeCommand (@"c:\R\rw1081\bin\rcmd BATCH c:\inetpub\wwwroot\pedstat2\R_Script.txt");
+          string op=engine.executeCommand (@"c:\R\rw1081\bin\rcmd BATCH " + Server.MapPath ("R_Script.txt"));
 		  firstline = firstline.Substring (0 , firstline.Length -1);
 		  Session ["save_params"] = firstline;
 		
