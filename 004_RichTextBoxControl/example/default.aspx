@@ -2,8 +2,8 @@
 <%@ Register TagPrefix="rtb" Namespace="RichTextBoxControl" Assembly="RichTextBoxControl" %>
 <%@ Import Namespace="RichTextBoxControl" %>
 <script runat="server">
-	// The toolbar configuration chosen in the list, on the control's layout with a last row of the
-	// page's own button and menu; each choice starts from that layout, as Forum sets one of its own
+	// The page's own button and menu, in a last row of the control's layout, and the toolbar
+	// configuration chosen in the list; each choice starts from that layout, since Forum sets its own
 	void Page_Load(object sender, EventArgs e)
 	{
 		if (!IsPostBack)
