@@ -66,6 +66,7 @@ public class EditorTests
 	public void AlgorithmIsComposedReorderedSavedAndChangedFromModify()
 	{
 		SiteClient site = NewAlgorithm("Histogram", "setup", "plot", "loaddata");
+		site.Post("lRProgramCommands", null, "__EVENTTARGET", "lRProgramCommands"); // the catalogue's selection cleared
 		site.Post("lAlgo", "loaddata", "ImageButton1.x", "1", "ImageButton1.y", "1");
 		site.Post("bSaveAlgo", "x");
 		Assert.EndsWith("/reditor/stateditor_main.aspx", site.Url.AbsolutePath);
@@ -86,6 +87,9 @@ public class EditorTests
 	{
 		SiteClient site = new SiteClient().Get("/reditor/stateditor_main.aspx").Get("modify_classify_algo.aspx");
 		site.Post("cmbClassname", "Regression", "bNextStep", "x");
+		// Nothing selected in either list, and no search run yet: each button leaves the page as it is.
+		foreach (string button in new string[] { "bAdd", "bDelete", "ImageButton1.x", "ImageButton2.x", "bDesc", "bNext" })
+			site.Post(button, "1", button.Replace(".x", ".y"), "1");
 		site.Post("txtSearch", "Scatter", "bSearch", "x").Post("bAdd", "x");
 		site.Post("lClassAlgos", "Scatter plot", "ImageButton1.x", "1", "ImageButton1.y", "1");
 		site.Post("txtClassDescription", "Fits and their plots.", "bSaveClass", "x");

@@ -6,7 +6,7 @@ using System.Web;
 using System.Web.Hosting;
 using Xunit;
 
-/// <summary>The wizard's pages through the started site. One class: they share R_Script.txt and testtab.</summary>
+/// <summary>The wizard's pages through the started site. One class: they share testtab.</summary>
 public class WizardTests
 {
 	static readonly string Pedstat = Path.Combine(Environment.GetEnvironmentVariable("SITE_DIR") ?? "003_pedstat2/site", "pedstat");
@@ -31,7 +31,7 @@ public class WizardTests
 		site.Post("btnnext", "Next");
 		Assert.EndsWith("/pedstat/MapDataAlgo.aspx", site.Url.AbsolutePath);
 		Assert.Contains("<option value=\"height\">", site.Html);
-		site.Post("pagetitle", "Growth", "col1", "age", "col2", "height", "color", "blue", "graphtitle", "Height by age", "Button1", "Run");
+		site.Post("pagetitle", "Growth \"0-5\"", "col1", "age", "col2", "height", "color", "blue", "graphtitle", "Height by age", "Button1", "Run");
 
 		Assert.EndsWith("/pedstat/EditDisplay.aspx", site.Url.AbsolutePath);
 		string session = site.Url.Query.Substring("?session=".Length);
@@ -41,7 +41,7 @@ public class WizardTests
 			"channel <- odbcConnect(\"pedstat\")",
 			"obj <- sqlQuery(channel, \"select age,height from patinfo,measurement\")", "attach(obj)",
 			"HTMLStart(outdir=\"" + Pedstat + "/graphs\", file=\"" + session + "\", extension=\"html\", echo=FALSE, HTMLframe=FALSE)",
-			"HTML.title(\"Growth\", HR=1)",
+			"HTML.title(\"Growth \\\"0-5\\\"\", HR=1)",
 			"png(file.path(\"" + Pedstat + "/graphs\", \"" + session + ".png\"))",
 			"plot(obj)",
 			"obj <- lsfit(age, height)",
@@ -50,7 +50,7 @@ public class WizardTests
 			"HTMLInsertGraph(GraphFileName=\"" + session + ".png\", Caption=\"Height by age\")",
 			"HTML(ls.print(obj, print.it=FALSE))",
 			"HTMLStop()",
-			"odbcClose(channel)" }, Script());
+			"odbcClose(channel)" }, Script(site));
 	}
 
 	[Fact]
@@ -63,8 +63,10 @@ public class WizardTests
 			site.Post("lRProgramCommands", command, "bAdd", "Add >");
 		site.Post("__EVENTTARGET", "bTestCompile");
 		site.Get(Regex.Match(site.Html, "window.open\\('([^']*)'").Groups[1].Value);
-		site.Upload("myFile", "kids.csv", "name,sex,height\r\nAnn,F,101\r\nO'Brien,M,95\r\nBo,M,110\r\n", "upload", "Upload");
+		site.Upload("myFile", "C:/data/kids.csv", "name,sex,height\r\nAnn,F,101\r\nO'Brien,M,95\r\nBo,M,110\r\n", "upload", "Upload");
 		Assert.EndsWith("/pedstat/MapDataAlgo.aspx", site.Url.AbsolutePath);
+		Assert.True(File.Exists(Path.Combine(Pedstat, "..", "upload", "kids.csv")));
+		Assert.Contains("Forbidden", Assert.Throws<Exception>(() => new SiteClient().Get("/upload/kids.csv")).Message);
 		Assert.Contains("<option value=\"height\">", site.Html);
 		Assert.Equal(new object[] { "Ann", "O'Brien", "Bo" }, Analyzed("[name]").getCardinality().ToArray());
 
@@ -73,7 +75,7 @@ public class WizardTests
 		Assert.Equal(new string[] {
 			"channel <- odbcConnect(\"testdsn\")",
 			"obj <- sqlQuery(channel, \"select [name],[sex],[height] from testtab\")", "attach(obj)",
-			"obj <- lsfit(sex, height)" }, Script());
+			"obj <- lsfit(sex, height)" }, Script(site));
 	}
 
 	[Fact]
@@ -84,7 +86,7 @@ public class WizardTests
 			site.Post("lRProgramCommands", command, "bAdd", "Add >");
 		site.Get("/pedstat/test_compile_algo.aspx").Upload("myFile", "one.csv", "a\r\n1\r\n", "upload", "Upload");
 		Assert.EndsWith("/pedstat/EditDisplay.aspx", site.Url.AbsolutePath);
-		Assert.Equal(new string[] { "library(RODBC)", "library(R2HTML)", "HTMLStop()" }, Script());
+		Assert.Equal(new string[] { "library(RODBC)", "library(R2HTML)", "HTMLStop()" }, Script(site));
 	}
 
 	[Fact]
@@ -120,9 +122,10 @@ public class WizardTests
 		return info;
 	}
 
-	static string[] Script()
+	/// <summary>The R script of the session that EditDisplay's URL names.</summary>
+	static string[] Script(SiteClient site)
 	{
-		return File.ReadAllText(Path.Combine(Pedstat, "R_Script.txt")).Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+		return File.ReadAllText(Path.Combine(Pedstat, "R_Script_" + site.Url.Query.Substring("?session=".Length) + ".txt")).Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 	}
 }
 

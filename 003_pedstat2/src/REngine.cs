@@ -56,15 +56,14 @@ namespace pedstat2
 				outputStream = process.StandardOutput;
 				errorStream = process.StandardError;
 
-				while(!process.HasExited);
+				// Both pipes are read while the command runs, so a full pipe can't block it.
+				System.Threading.Tasks.Task<string> errorOutput = errorStream.ReadToEndAsync();
+				totalOutput = outputStream.ReadToEnd();
+				process.WaitForExit();
 
 				exitCode = process.ExitCode;
 				StringBuilder stringBuilder = new StringBuilder("");
-				while(outputStream.Peek()> 0)
-					totalOutput+=outputStream.ReadLine();
-
-				while(errorStream.Peek()> 0)
-					totalOutput+=errorStream.ReadLine();
+				totalOutput += errorOutput.Result;
 
 				outputStream.Close();
 				errorStream.Close();

@@ -47,7 +47,7 @@ namespace pedstat2
 							{
 								count = count + 1;
 								if(inputs.Item(k).Attributes["quote"].InnerText.Trim().Equals("true"))
-									par = "\"" + parameters[count] + "\"";
+									par = "\"" + parameters[count].Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
 								else
 									par = parameters[count];
 								cmd = cmd.Replace(tmp,par);
@@ -155,8 +155,8 @@ namespace pedstat2
 				{
 					string tmp = rmap_storage[loc][i];
 					tmp = tmp.Replace("obj",obj);
-					tmp = tmp.Replace("query","\"" + query + "\"");
 					tmp = tmp.Replace("channel",channel);
+					tmp = tmp.Replace("query","\"" + query + "\"");
 					tempstr += tmp;
 					tempstr +="\r\n";
 				}

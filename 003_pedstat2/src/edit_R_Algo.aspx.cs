@@ -189,12 +189,14 @@ namespace pedstat2 {
         private void lRProgramCommands_SelectedIndexChanged(object sender, System.EventArgs e) {
             txtRCommands.Text = "";
             ListItem S = lRProgramCommands.SelectedItem;
+            if(S == null) {
+                return;
+            }
             XmlDocument rallXMl = new XmlDocument();
             rallXMl.Load(Server.MapPath("../pedstat/r_map.xml"));
             XmlNodeList rmappings = rallXMl.SelectNodes("/rmapping/sublet_mapping");
             for(int i = 0; (i < rmappings.Count); i = (i + 1)) {
                 XmlNode CurNode = rmappings.Item(i).SelectSingleNode("program_command");
-                // S is not checked for null here, unlike in Button1_Click.
                 if(CurNode.InnerText.Trim().Equals(S.Value.Trim())) {
                     XmlNode AlgoDescription = rmappings.Item(i).SelectSingleNode("comment");
                     lblCommandDescription.Text = AlgoDescription.InnerText.Trim();

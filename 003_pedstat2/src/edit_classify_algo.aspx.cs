@@ -124,21 +124,26 @@ namespace pedstat2
 		private void bAdd_Click(object sender, System.EventArgs e)
 		{
 			ListItem li = lAlgos.SelectedItem;
+			if(li == null)
+				return;
 			// no duplication checking
 			lClassAlgos.Items.Add(li.Value.ToString().Trim());
 		}
 
 		private void bDelete_Click(object sender, System.EventArgs e)
 		{
+			if(lClassAlgos.SelectedIndex < 0)
+				return;
 			lClassAlgos.Items.RemoveAt(lClassAlgos.SelectedIndex);
 		}
 
 		private void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
 			int idi = lClassAlgos.SelectedIndex;
+			if(idi < 0)
+				return;
 			string temp = lClassAlgos.SelectedItem.Value.Trim();
-			// The first item cannot move up. A SelectedItem of null (nothing selected) throws
-			// before this check is reached.
+			// The first item cannot move up.
 			if(idi!=0)
 			{
 				lClassAlgos.Items.RemoveAt(idi);
@@ -150,6 +155,8 @@ namespace pedstat2
 		private void ImageButton2_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
 			int idi = lClassAlgos.SelectedIndex;
+			if(idi < 0)
+				return;
 			string temp = lClassAlgos.SelectedItem.Value.Trim();
 			// The last item cannot move down.
 			if(idi!=lClassAlgos.Items.Count-1)
@@ -196,10 +203,12 @@ namespace pedstat2
 		private void bNext_Click(object sender, System.EventArgs e)
 		{
 			ArrayList al = (ArrayList) Session["algoclasssearchresult"];
+			if(al == null || al.Count == 0)
+				return;
 			int cip = (int) Session["algoclasssearchresult_currentp"];
 			
 			// After the last match it wraps back to the first. If no search has been run, or it
-			// found nothing, the session values are null or empty and this throws.
+			// found nothing, there is nothing to step to.
 			if(cip+1<al.Count)
 			{
 				lAlgos.SelectedIndex = (int) al[cip+1];
@@ -215,6 +224,8 @@ namespace pedstat2
 		private void bDesc_Click(object sender, System.EventArgs e)
 		{
 			ListItem li = lAlgos.SelectedItem;
+			if(li == null)
+				return;
 
 			XmlDocument xd;
 			XmlNodeList xnl;

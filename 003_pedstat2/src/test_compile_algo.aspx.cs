@@ -64,7 +64,7 @@ namespace pedstat2
 
 		private void upload_ServerClick(object sender, System.EventArgs e)
 		{
-			string[] parseit = myFile.PostedFile.FileName.Split('\\');
+			string[] parseit = myFile.PostedFile.FileName.Split('\\', '/');
 			myFile.PostedFile.SaveAs(Server.MapPath("~/upload") + "/" +  parseit[parseit.Length - 1]);
 			lblMsg.Text = "File Upload Successful";
 
@@ -91,6 +91,8 @@ namespace pedstat2
 
 			string[] columns = null; 
 			char[] delimeter = new char[1]{','};
+			try
+			{
 			String line =sr.ReadLine(); 
 			if(line != null)
 			{
@@ -125,7 +127,17 @@ namespace pedstat2
 					ADODB.LockTypeEnum.adLockOptimistic, 1);
 			}
 
-			conn.Close();
+			}
+			finally
+			{
+				sr.Close();
+				conn.Close();
+			}
+			if(columns == null)
+			{
+				lblMsg.Text = "The file has no header line";
+				return;
+			}
 
 			Session["testcompile"] = "true";	
 

@@ -42,7 +42,7 @@ using pedstat2;
     private void Page_Load(object sender, System.EventArgs e) {
 
        algo_name = (String)Session["algo"];
-       TextBox1.Text += algo_name; 
+       TextBox1.Text = algo_name; 
        program_commands = new ArrayList (); 
        txtip = new ArrayList ();
        comboip = new ArrayList ();
@@ -265,7 +265,8 @@ using pedstat2;
 			 doc.Load (Server.MapPath ("pedwiz_config.xml"));
 			 string firstline = "";
 			
-			 StreamWriter sw = new StreamWriter (Server.MapPath ("R_Script.txt"));
+			 StreamWriter sw = new StreamWriter (Server.MapPath ("R_Script_" + Session.SessionID + ".txt"));
+			 try {
 
 		for (int i = 0; i < subletMaps.Count ; i ++)
 		{
@@ -358,12 +359,15 @@ using pedstat2;
 			sw.Flush ();
 		
 		}
+			 }
+			 finally {
           sw.Close ();
+			 }
 		
 		 
 		  REngine engine = new REngine ();
 		
-          string op=engine.executeCommand (@"c:\R\rw1081\bin\rcmd BATCH " + Server.MapPath ("R_Script.txt"));
+          string op=engine.executeCommand (@"c:\R\rw1081\bin\rcmd BATCH " + Server.MapPath ("R_Script_" + Session.SessionID + ".txt"));
 		  firstline = firstline.Substring (0 , firstline.Length -1);
 		  Session ["save_params"] = firstline;
 		
