@@ -146,6 +146,8 @@ public class SubletTests
 		Assert.Equal(m.parse_rmap2("pedstat/r_map.xml", "sqlquery", new string[] { "select a from t" }), m.sqlquery("obj", "select a from t", "channel"));
 		Assert.Equal(m.parse_rmap2("pedstat/r_map.xml", "starthtml", new string[] { "/out", "f", "T" }), m.starthtml("/out", "f", "T", "g.png"));
 		Assert.Equal("fit <- lsfit(age, height)\r\n", m.lsfit("fit", "age", "height"));
+		// A typed value holding another input's name (col2) is put in as it is.
+		Assert.Equal("obj <- read.table(\"col2.txt\", header=TRUE)[, c(\"age\", \"height\")]\r\nattach(obj)\r\n", m.parse_rmap2("pedstat/r_map.xml", "loaddata", new string[] { "col2.txt", "age", "height" }));
 	}
 
 	[Fact]

@@ -2,6 +2,7 @@ namespace pedstat2
 {
 	using System;
 	using System.Xml;
+	using System.Text.RegularExpressions;
 	using System.Web.UI;
 	using System.Data.Odbc;
 	public class Rmapper : System.Web.UI.Page
@@ -37,6 +38,7 @@ namespace pedstat2
 						addition+=" R_command -> "  + commands.Item(0).InnerText + "\r\n";
 						cmd = commands.Item(0).InnerText;
 						XmlNodeList inputs =steps.Item(j).SelectNodes("input");
+						System.Collections.Hashtable pars = new System.Collections.Hashtable();
 						for(int k = 0; k < inputs.Count;k++)
 						{
 							string par = "";
@@ -50,13 +52,23 @@ namespace pedstat2
 									par = "\"" + parameters[count].Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
 								else
 									par = parameters[count];
-								cmd = cmd.Replace(tmp,par);
+								pars[tmp] = par;
 							}
 							else if(inputs.Item(k).Attributes["quote"].InnerText.Trim().Equals("true"))
 							{
 								par = "\"" + tmp + "\"";
-								cmd = cmd.Replace(tmp,par);
+								pars[tmp] = par;
 							}
+						}
+						// The names are replaced in one pass, a longer name before its prefix, so that
+						// no value put in is read again as another input's name.
+						if(pars.Count > 0)
+						{
+							string[] names = new string[pars.Count];
+							pars.Keys.CopyTo(names, 0);
+							Array.Sort(names);
+							Array.Reverse(names);
+							cmd = Regex.Replace(cmd, String.Join("|", Array.ConvertAll(names, Regex.Escape)), delegate(Match m) { return (string)pars[m.Value]; });
 						}
 						tmepstr = tmepstr + cmd + "\r\n";
 					}
