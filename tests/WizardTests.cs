@@ -63,7 +63,7 @@ public class WizardTests
 			site.Post("lRProgramCommands", command, "bAdd", "Add >");
 		site.Post("__EVENTTARGET", "bTestCompile");
 		site.Get(Regex.Match(site.Html, "window.open\\('([^']*)'").Groups[1].Value);
-		site.Upload("myFile", "C:/data/kids.csv", "name,sex,height\r\nAnn,F,101\r\nO'Brien,M,95\r\nBo,M,110\r\n", "upload", "Upload");
+		site.Upload("myFile", "C:/data/kids.csv", "name,sex,height\r\nAnn,F,101\r\nO'Brien,M,95\r\nBo,M,110\r\n\r\n", "upload", "Upload");
 		Assert.EndsWith("/pedstat/MapDataAlgo.aspx", site.Url.AbsolutePath);
 		Assert.True(File.Exists(Path.Combine(Pedstat, "..", "upload", "kids.csv")));
 		Assert.Contains("Forbidden", Assert.Throws<Exception>(() => new SiteClient().Get("/upload/kids.csv")).Message);

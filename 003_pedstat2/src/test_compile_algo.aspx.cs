@@ -115,6 +115,8 @@ namespace pedstat2
 				line = sr.ReadLine();
                 if(line == null)
 					break;
+				if(line.Trim().Length == 0) // a blank line, such as one at the end of the file, holds no row
+					continue;
 				string[] temp = line.Split(delimeter);
 				// now need to insert this into the test_tab table
 				string query_str = "insert into testtab values (";
