@@ -128,11 +128,18 @@ Second line\par
 		Assert.Equal("caf&#233; &#8364;5", HtmlProcessor.ProcessTo7Bit("caf\u00e9 \u20ac5"));
 		Assert.Equal("<p>a<img onerrorX=\"x()\"><a hrefX=\"javascript:y()\">b</a></p>", HtmlProcessor.StripJavaScript("<p>a<script type=\"text/javascript\">evil()</script><img onerror=\"x()\"><a href=\"javascript:y()\">b</a></p>"));
 		Assert.Equal("<a href=\"/x.htm\"><img src=\"http://other/y.gif\">", HtmlProcessor.ChangeAbsoluteURLsToRelative("<a href=\"http://host:81/x.htm\"><img src=\"http://other/y.gif\">", "host", 81));
+		Task<string> strip = Task.Run(() => HtmlProcessor.StripJavaScript("<p>a<script>" + new string(' ', 40)));
+		Assert.True(strip.Wait(5000), "stripping the script did not end");
 	}
 
 	[Fact]
 	public void XhtmlKeepsQuotedValuesAsTheyAre()
 	{
 		Assert.Equal("<font color='red' size=\"2\" face=\"Arial\">", HtmlProcessor.ProcessToXhtml("<FONT color='red' size=2 face=\"Arial\">"));
+		// Text with a < that opens no tag
+		string text = "If the sum is <twenty thousand dollars and twelve cents or less we pay the full amount";
+		Task<string> xhtml = Task.Run(() => HtmlProcessor.ProcessToXhtml(text));
+		Assert.True(xhtml.Wait(5000), "the conversion did not end");
+		Assert.Equal(text, xhtml.Result);
 	}
 }

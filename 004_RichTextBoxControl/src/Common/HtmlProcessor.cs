@@ -97,7 +97,7 @@ namespace RichTextBoxControl.Common{
 				result = result.Replace(match.Value, match.Groups[1].Value+PROTECTION_PREFIX+match.Groups[2].Value);
 			}
 			//remove scripts
-			Regex rx = new Regex(@"<script[^>]*>((.)|(\s))*?</script>", RegexOptions.IgnoreCase);
+			Regex rx = new Regex(@"<script[^>]*>((.)|(\n))*?</script>", RegexOptions.IgnoreCase);
 			result = rx.Replace(result, "");
 	
 			return result; 
@@ -115,7 +115,7 @@ namespace RichTextBoxControl.Common{
          mstr = @"</[A-Za-z0-9]*>";
          temp=Regex.Replace(temp, mstr, new MatchEvaluator(Html_CapText));
                            
-			string tagPattern = "<[a-zA-Z]+[a-zA-Z0-9:]*(\\s+[a-zA-Z]+[a-zA-Z0-9:]*((=[^\\s\"'<>]+)|(=\"[^\"]*\")|(='[^']*')|()))*\\s*\\/?\\s*>";;
+			string tagPattern = "<[a-zA-Z][a-zA-Z0-9:]*(\\s+[a-zA-Z][a-zA-Z0-9:]*((=[^\\s\"'<>]+)|(=\"[^\"]*\")|(='[^']*')|()))*\\s*\\/?\\s*>";;
 			temp=Regex.Replace(temp, tagPattern, new MatchEvaluator(Html_AddQuotesToTag));
          temp=temp.Replace("<br>", "<br />");
          temp=temp.Replace("<hr>", "<hr />");
@@ -153,10 +153,10 @@ namespace RichTextBoxControl.Common{
 
 		public static string ChangeAbsoluteURLsToRelative(string html, string hostname, int port){
 			if(port==80){
-				return Regex.Replace(html,@"http://"+hostname,"",RegexOptions.IgnoreCase);
+				return Regex.Replace(html,@"http://"+Regex.Escape(hostname)+@"(?![\w.:-])","",RegexOptions.IgnoreCase);
 			}
 			else{
-				return Regex.Replace(html,@"http://"+hostname+":"+port,"",RegexOptions.IgnoreCase);
+				return Regex.Replace(html,@"http://"+Regex.Escape(hostname)+":"+port+@"(?![\w.:-])","",RegexOptions.IgnoreCase);
 			}
 		}
 	}
