@@ -113,6 +113,9 @@ Second line\par
 	[InlineData("{\\rtf1\\pard one\n\\\ntwo\\par\n}", "one</div><div align='left'>two")]
 	[InlineData(@"{\rtf1\pard \b1 bold\b0  \strike1 struck\strike0\par}", "<B>bold</B> <strike>struck</strike>")]
 	[InlineData(@"{\rtf1 Caf\u233e \u8364? \u233\'e9t\u233\'e9}", "Caf&#233; &#8364; &#233;t&#233;</div>")]
+	[InlineData(@"{\rtf1 \'c9t\'e9 \u-3913?}", "&#201;t&#233; &#61623;</div>")]
+	[InlineData("{\\rtf1\\pard\\b one\\b0\\\rtwo\\par\r}", "<B>one</B></div><div align='left'>two")]
+	[InlineData("{\\rtf1\\pard caf\\'e\n9 ok\\par\n}", "9 ok")]
 	public void RtfControlWordsAndSymbols(string rtf, string html)
 	{
 		Assert.Contains(html, Convert(rtf));

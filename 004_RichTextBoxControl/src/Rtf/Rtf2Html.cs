@@ -315,13 +315,17 @@ namespace RichTextBoxControl.Rtf
 
         /// <summary>
         /// The argument is not read; rendering always walks this converter's own document, then
-        /// closes a pending alignment div.
+        /// closes a pending table and alignment div.
         /// </summary>
         private void ToHtml(RtfDocument d)
         {
             for (int i = 0; i < this._document.Count; i++)
             {
                 this.ToHtml(this._document[i]);
+            }
+            if (this.DeleteLastCode("</table>"))
+            {
+                this._writer.Write("</table>");
             }
             if (this.DeleteLastCode("</div>"))
             {
@@ -545,17 +549,28 @@ namespace RichTextBoxControl.Rtf
 
         /// <summary>
         /// The value is written as a decimal character reference, e.g. value 8364 gives
-        /// "&amp;#8364;".
+        /// "&amp;#8364;"; a negative value is a signed 16-bit one, e.g. -3913 gives "&amp;#61623;".
         /// </summary>
         private void RenderUnicodeCharacter(RtfCommand command)
         {
-            RtfText obj2 = new RtfText("&#" + command.Value + ";");
+            if (this._currentParagraph == null)
+            {
+                this._currentParagraph = new RtfParagraph(false);
+                this._document.Add(this._currentParagraph);
+            }
+            string value = command.Value.StartsWith("-") ? (Convert.ToInt32(command.Value) + 65536).ToString() : command.Value;
+            RtfText obj2 = new RtfText("&#" + value + ";");
             obj2.Format = (RtfFormatContext) this._currentContext.Clone();
             this._currentParagraph.Add(obj2);
         }
 
         private void RenderSpecialSymbol(RtfCommand command)
         {
+            if (this._currentParagraph == null)
+            {
+                this._currentParagraph = new RtfParagraph(false);
+                this._document.Add(this._currentParagraph);
+            }
             RtfText obj2 = new RtfText("&#" + this._specialSymbols[command.Name].ToString() + ";");
             obj2.Format = (RtfFormatContext) this._currentContext.Clone();
             this._currentParagraph.Add(obj2);
@@ -567,6 +582,11 @@ namespace RichTextBoxControl.Rtf
         /// </summary>
         private void RenderSpecialCharacter(RtfCommand command)
         {
+            if (this._currentParagraph == null)
+            {
+                this._currentParagraph = new RtfParagraph(false);
+                this._document.Add(this._currentParagraph);
+            }
             int num = int.Parse(command.Value, System.Globalization.NumberStyles.AllowHexSpecifier);
             RtfText obj2 = new RtfText("&#" + num.ToString() + ";");
             obj2.Format = (RtfFormatContext) this._currentContext.Clone();
@@ -615,6 +635,11 @@ namespace RichTextBoxControl.Rtf
 
         private void RenderTab()
         {
+            if (this._currentParagraph == null)
+            {
+                this._currentParagraph = new RtfParagraph(false);
+                this._document.Add(this._currentParagraph);
+            }
             RtfText obj2 = new RtfText("&nbsp;&nbsp;&nbsp;");
             obj2.Format = (RtfFormatContext) this._currentContext.Clone();
             this._currentParagraph.Add(obj2);

@@ -36,7 +36,7 @@ namespace RichTextBoxControl.Rtf {
          // Control symbols that stand for a character become hex escapes, and a backslash that ends a
          // line a \par, so that the loop below consumes them
          s = s.Replace(@"\\", @"\'5c").Replace(@"\{", @"\'7b").Replace(@"\}", @"\'7d").Replace(@"\_", @"\'2d");
-         s = Regex.Replace(s, @"\\(?=\r?$)", @"\par", RegexOptions.Multiline);
+         s = Regex.Replace(s, @"\\(?=\r|$)", @"\par", RegexOptions.Multiline);
 
          RtfSection root = null;
          RtfSection content = null;
@@ -48,10 +48,14 @@ namespace RichTextBoxControl.Rtf {
             avoidTextCollapse = true;
             while (v != "") {
                if (v.StartsWith(@"\'")) {
-                  Match hexMatcher = new Regex("[\\\\]['][0-9a-fA-F]{2}").Match(v);
+                  Match hexMatcher = new Regex("^[\\\\]['][0-9a-fA-F]{2}").Match(v);
                   if (hexMatcher.Success) {
                      content.Add(RtfCommand.Parse(hexMatcher.ToString()));
                      v = v.Substring(hexMatcher.Length);
+                  }
+                  // A marker without its two hex digits (split by a line break) is dropped
+                  else {
+                     v = v.Substring(2);
                   }
                }
                else if (v.StartsWith(@"\") && (!v.StartsWith(@"\\"))) {
@@ -69,8 +73,12 @@ namespace RichTextBoxControl.Rtf {
                      }
                      // The character after \uN (a \'xx counts as one) stands for it where Unicode is not read
                      if (v != "" && Regex.IsMatch(cmdMatcher.Value, @"^\\u-?[0-9]")) {
-                        v = v.Substring(v.StartsWith(@"\'") ? 4 : 1);
+                        v = v.Substring(v.StartsWith(@"\'") ? Math.Min(4, v.Length) : 1);
                      }
+                  }
+                  // A control symbol that is not read is skipped
+                  else {
+                     v = v.Substring(Math.Min(2, v.Length));
                   }
                } else if (v.StartsWith(@"}") || v == "}") {
                   if (content.Parent != null) {
