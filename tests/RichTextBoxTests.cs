@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -133,6 +134,16 @@ Second line\par
 		Assert.Equal("<a href=\"/x.htm\"><img src=\"http://other/y.gif\">", HtmlProcessor.ChangeAbsoluteURLsToRelative("<a href=\"http://host:81/x.htm\"><img src=\"http://other/y.gif\">", "host", 81));
 		Task<string> strip = Task.Run(() => HtmlProcessor.StripJavaScript("<p>a<script>" + new string(' ', 40)));
 		Assert.True(strip.Wait(5000), "stripping the script did not end");
+	}
+
+	[Fact]
+	public void ConvertersTurnTheirListsIntoTextAndBack()
+	{
+		Assert.Equal("a,b", new ListConverter().ConvertTo("a,b", typeof(string)));
+		ColorsConverter colors = new ColorsConverter();
+		Color[] back = (Color[]) colors.ConvertFrom(colors.ConvertTo(new Color[] { Color.Red, Color.FromArgb(0x12, 0x34, 0x56) }, typeof(string)));
+		Assert.Equal(Color.Red, back[0]);
+		Assert.Equal(Color.FromArgb(0x12, 0x34, 0x56).ToArgb(), back[1].ToArgb());
 	}
 
 	[Fact]

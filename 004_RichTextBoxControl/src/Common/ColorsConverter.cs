@@ -51,11 +51,11 @@ namespace RichTextBoxControl.Common{
 
 		public override bool CanConvertTo(ITypeDescriptorContext context, System.Type sourceType) 
 		{ 
-			if (sourceType==typeof(Color[])) 
+			if (sourceType==typeof(string)) 
 			{ 
 				return true; 
 			} 
-			return base.CanConvertFrom(context, sourceType); 
+			return base.CanConvertTo(context, sourceType); 
 		} 
 
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, System.Type destinationType) 
@@ -68,12 +68,12 @@ namespace RichTextBoxControl.Common{
 					if (i>0){
 						s+=",";
 					}
-					s+=colors[i].Name;
+					s+=ColorTranslator.ToHtml(colors[i]);
 				}
 				return s;
 			} 
 
-			return base.ConvertFrom(context, culture, value); 
+			return base.ConvertTo(context, culture, value, destinationType); 
 		} 
 	}
 }

@@ -25,10 +25,10 @@ namespace RichTextBoxControl.Common{
 		} 
 
 		public override bool CanConvertTo(ITypeDescriptorContext context, System.Type sourceType) { 
-			if (sourceType==typeof(string[])) { 
+			if (sourceType==typeof(string)) { 
 				return true; 
 			} 
-			return base.CanConvertFrom(context, sourceType); 
+			return base.CanConvertTo(context, sourceType); 
 		} 
 
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, System.Type destinationType) { 
@@ -43,7 +43,7 @@ namespace RichTextBoxControl.Common{
 				}
 				return s;
 			} 
-			return base.ConvertFrom(context, culture, value); 
+			return base.ConvertTo(context, culture, value, destinationType); 
 		} 
 	}
 }
