@@ -341,7 +341,7 @@ namespace RichTextBoxControl
 			else
 				_hiddenField.Attributes.Add("type","hidden");
 
-			_hiddenField.ID = this.ID;
+			_hiddenField.ID = this.ClientID;
 			Log ("RichTextBox", "GetHiddenField (" + _hiddenField.ID + ")");
 
 			// Cannot seed empty string - IE5.5 strips script tags because ID not set?
@@ -2658,7 +2658,10 @@ namespace RichTextBoxControl
 		{
 			get 
 			{ 
-				return (CultureBehavior) ViewState ["SpellCheckerCultureBehavior"];
+				if (ViewState ["SpellCheckerCultureBehavior"]  == null)
+					return CultureBehavior.ServerCurrentUICulture;
+				else
+					return (CultureBehavior) ViewState ["SpellCheckerCultureBehavior"];
 			}
 			set 
 			{
