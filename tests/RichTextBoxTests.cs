@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -113,6 +114,9 @@ Second line\par
 	[InlineData("{\\rtf1\\pard one\n\\\ntwo\\par\n}", "one</div><div align='left'>two")]
 	[InlineData(@"{\rtf1\pard \b1 bold\b0  \strike1 struck\strike0\par}", "<B>bold</B> <strike>struck</strike>")]
 	[InlineData(@"{\rtf1 Caf\u233e \u8364? \u233\'e9t\u233\'e9}", "Caf&#233; &#8364; &#233;t&#233;</div>")]
+	[InlineData(@"{\rtf1 \'c9t\'e9 \u-3913?}", "&#201;t&#233; &#61623;</div>")]
+	[InlineData("{\\rtf1\\pard\\b one\\b0\\\rtwo\\par\r}", "<B>one</B></div><div align='left'>two")]
+	[InlineData("{\\rtf1\\pard caf\\'e\n9 ok\\par\n}", "9 ok")]
 	public void RtfControlWordsAndSymbols(string rtf, string html)
 	{
 		Assert.Contains(html, Convert(rtf));
@@ -128,11 +132,28 @@ Second line\par
 		Assert.Equal("caf&#233; &#8364;5", HtmlProcessor.ProcessTo7Bit("caf\u00e9 \u20ac5"));
 		Assert.Equal("<p>a<img onerrorX=\"x()\"><a hrefX=\"javascript:y()\">b</a></p>", HtmlProcessor.StripJavaScript("<p>a<script type=\"text/javascript\">evil()</script><img onerror=\"x()\"><a href=\"javascript:y()\">b</a></p>"));
 		Assert.Equal("<a href=\"/x.htm\"><img src=\"http://other/y.gif\">", HtmlProcessor.ChangeAbsoluteURLsToRelative("<a href=\"http://host:81/x.htm\"><img src=\"http://other/y.gif\">", "host", 81));
+		Task<string> strip = Task.Run(() => HtmlProcessor.StripJavaScript("<p>a<script>" + new string(' ', 40)));
+		Assert.True(strip.Wait(5000), "stripping the script did not end");
+	}
+
+	[Fact]
+	public void ConvertersTurnTheirListsIntoTextAndBack()
+	{
+		Assert.Equal("a,b", new ListConverter().ConvertTo("a,b", typeof(string)));
+		ColorsConverter colors = new ColorsConverter();
+		Color[] back = (Color[]) colors.ConvertFrom(colors.ConvertTo(new Color[] { Color.Red, Color.FromArgb(0x12, 0x34, 0x56) }, typeof(string)));
+		Assert.Equal(Color.Red, back[0]);
+		Assert.Equal(Color.FromArgb(0x12, 0x34, 0x56).ToArgb(), back[1].ToArgb());
 	}
 
 	[Fact]
 	public void XhtmlKeepsQuotedValuesAsTheyAre()
 	{
 		Assert.Equal("<font color='red' size=\"2\" face=\"Arial\">", HtmlProcessor.ProcessToXhtml("<FONT color='red' size=2 face=\"Arial\">"));
+		// Text with a < that opens no tag
+		string text = "If the sum is <twenty thousand dollars and twelve cents or less we pay the full amount";
+		Task<string> xhtml = Task.Run(() => HtmlProcessor.ProcessToXhtml(text));
+		Assert.True(xhtml.Wait(5000), "the conversion did not end");
+		Assert.Equal(text, xhtml.Result);
 	}
 }
