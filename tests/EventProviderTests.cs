@@ -79,6 +79,22 @@ public class EventProviderTests
 	}
 
 	[Fact]
+	public void RemovingAHandlerThatIsNotAdvisedDoesNothing()
+	{
+		var pivotEvents = Provider<_DLandezaEvents_Event>(new PivotTableControl());
+		_DLandezaEvents_RequestGraphEventHandler handler = data => { };
+		pivotEvents.RequestGraph -= handler;
+		pivotEvents.RequestGraph += handler;
+		pivotEvents.RequestGraph -= handler;
+		pivotEvents.RequestGraph -= handler;
+		var graphEvents = Provider<_DSPSSGCtlEvents_Event>(new GraphControl());
+		_DSPSSGCtlEvents_NewSizeEventHandler newSize = (width, height) => { };
+		graphEvents.NewSize -= newSize;
+		graphEvents.DataHasDetached -= () => { };
+		graphEvents.InitializationDone -= success => { };
+	}
+
+	[Fact]
 	public void DisposeUnadvisesWhatIsStillAdvised()
 	{
 		var pivot = new PivotTableControl();

@@ -105,8 +105,9 @@ namespace landeza {
             System.Threading.Monitor.Enter(this);
             try {
                 // count is read once. The loop stops right after a removal, so the index shift
-                // from RemoveAt never reaches a later step.
-                int count = this.m_aEventSinkHelpers.Count;
+                // from RemoveAt never reaches a later step. With no list (nothing added yet, or
+                // the last sink removed) count is 0 and nothing is removed.
+                int count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index = 0;
                 if ((0 < count)) {
                     do  {

@@ -105,8 +105,9 @@ namespace TelnoTec
                 {
                     // The count is read before RemoveAt. It therefore reflects the list size
                     // including the removed helper. Because the loop breaks right after removal,
-                    // the index shift does not matter.
-                    int count = this.m_aEventSinkHelpers.Count;
+                    // the index shift does not matter. With no list (nothing added yet, or the last
+                    // sink removed) the count is 0 and nothing is removed.
+                    int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
                         _DSPSSGCtlEvents_SinkHelper helper = (_DSPSSGCtlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -157,7 +158,7 @@ namespace TelnoTec
                 {
                     // Same removal rules as NewSize: the first match only, and the state is reset
                     // when the last sink goes.
-                    int count = this.m_aEventSinkHelpers.Count;
+                    int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
                         _DSPSSGCtlEvents_SinkHelper helper = (_DSPSSGCtlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -204,7 +205,7 @@ namespace TelnoTec
                 {
                     // Same removal rules as NewSize: the first match only, and the state is reset
                     // when the last sink goes.
-                    int count = this.m_aEventSinkHelpers.Count;
+                    int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
                         _DSPSSGCtlEvents_SinkHelper helper = (_DSPSSGCtlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
