@@ -7,7 +7,7 @@ namespace landeza {
     /// renumbering members breaks every caller at run time, not at compile time.
     /// </summary>
     [ComImport]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [Guid("49806483-5026-11CF-8865-0020AFEE30B1")]
     public interface IFensaraDataCells {
         /// <summary>

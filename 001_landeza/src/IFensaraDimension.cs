@@ -7,7 +7,7 @@ namespace landeza {
     /// </summary>
     [ComImport]
     [Guid("282E3E90-5819-11CF-8867-0020AFEE30B1")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IFensaraDimension {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]

@@ -9,7 +9,7 @@ namespace landeza {
     /// </summary>
     [ComImport()]
     [Guid("7A1D2E40-5281-11CF-8867-0020AFEE30B1")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IFensaraLabels {
 
         /// <summary>

@@ -1,11 +1,11 @@
 namespace landeza
 {
     /// <summary>
-    /// TypeLibType 4160 marks this as a dual, dispatchable interface, so each member's DispId must
+    /// The type library flags mark this as a dual, dispatchable interface, so each member's DispId must
     /// match the type library; renumbering a DispId breaks late-bound calls even when the vtable
     /// order is kept.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("F2C77740-7D17-11CF-8879-0020AFEE30B1")]
     [System.Runtime.InteropServices.ComImport()]
     public interface IFensaraFootnotes

@@ -266,11 +266,10 @@ namespace landeza
     public interface _DLandezaEvents
     {
         /// <summary>
-        /// DispId 0x65 is 101, the same value as FensaraIPivotEvent.eventidRequestGraph. The component
-        /// fires the event by this number, so the two must stay equal. PreserveSig keeps the
-        /// handler's signature free of an HRESULT wrapper.
+        /// The DispId is FensaraIPivotEvent.eventidRequestGraph (101): the component fires the event
+        /// by this number. PreserveSig keeps the handler's signature free of an HRESULT wrapper.
         /// </summary>
-        [DispId(0x65), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId((int)FensaraIPivotEvent.eventidRequestGraph), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         void RequestGraph([MarshalAs(UnmanagedType.Interface)] IPivotData pPivotData);
     }
 

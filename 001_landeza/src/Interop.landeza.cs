@@ -52,26 +52,8 @@ namespace landeza {
         /// is found by the event interface ID held in tmpGuid.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tmpConnectionPoint = null;
-            System.Guid tmpGuid = new System.Guid(new byte[] {
-                        226,
-                        22,
-                        89,
-                        87,
-                        104,
-                        208,
-                        207,
-                        17,
-                        153,
-                        206,
-                        0,
-                        32,
-                        175,
-                        249,
-                        222,
-                        210});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmpConnectionPoint));
+            System.Guid tmpGuid = typeof(landeza._DLandezaEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out this.m_ConnectionPoint);
             // A fresh list is safe here because Init runs only when no sink is advised.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -87,12 +69,10 @@ namespace landeza {
                     this.Init();
                 }
                 _DLandezaEvents_SinkHelper _SinkHelper = new _DLandezaEvents_SinkHelper();
-                int cookie = 0;
                 // Advise runs before the delegate is stored, so the component can call
                 // RequestGraph while the delegate is still null. The sink's null check ignores
                 // such a call.
-                this.m_ConnectionPoint.Advise(_SinkHelper, out cookie);
-                _SinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(_SinkHelper, out _SinkHelper.m_dwCookie);
                 _SinkHelper.m_RequestGraphDelegate = handler;
                 this.m_aEventSinkHelpers.Add(_SinkHelper);
             }
