@@ -5,11 +5,11 @@ namespace TelnoTec
     using System.Runtime.InteropServices;
     
     /// <summary>
-    /// TypeLibType 4160 combines the dual and dispatchable flags, so calls bind through the vtable,
+    /// TypeLibType combines the dual and dispatchable flags, so calls bind through the vtable,
     /// and DispIds matter for late binding. Slots follow declaration order, so members must not be
     /// reordered, inserted or removed, or calls reach the wrong native method.
     /// </summary>
-    [ComImport, TypeLibType(4160), Guid("70778FF1-F6F6-11D1-9C09-0060975001E5")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("70778FF1-F6F6-11D1-9C09-0060975001E5")]
     public interface IFensaraIGraphBarElement : IFensaraIGraphElement
     {
         /// <summary>

@@ -3,10 +3,10 @@ namespace TelnoTec {
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Flags 4160 mark this as a dual, dispatchable interface. Calls can go through the vtable or
+    /// The flags mark this as a dual, dispatchable interface. Calls can go through the vtable or
     /// through IDispatch by DispId, so slot order and DispIds must both match the type library.
     /// </summary>
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport]
     [Guid("70778FF6-F6F6-11D1-9C09-0060975001E5")]
     public interface IFensaraIGraphHistogramElement : IFensaraIGraphElement

@@ -8,7 +8,7 @@ namespace TelnoTec {
     /// </summary>
     [Guid("70778FEA-F6F6-11D1-9C09-0060975001E5")]
     [ComImport]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IFensaraIGraphLegend
     {
         [DispId(1)]

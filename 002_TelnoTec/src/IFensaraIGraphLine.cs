@@ -8,7 +8,7 @@ namespace TelnoTec {
     /// one get and set pair on a dual interface.
     /// </summary>
     [Guid("70778FE3-F6F6-11D1-9C09-0060975001E5")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport]
     public interface IFensaraIGraphLine
     {

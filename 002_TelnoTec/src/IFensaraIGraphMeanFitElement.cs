@@ -7,7 +7,7 @@ namespace TelnoTec {
     /// and element-specific members begin at DispId 101.
     /// </summary>
     [Guid("70778FF7-F6F6-11D1-9C09-0060975001E5")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport]
     public interface IFensaraIGraphMeanFitElement : IFensaraIGraphElement
     {

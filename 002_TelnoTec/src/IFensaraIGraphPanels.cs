@@ -2,11 +2,11 @@ namespace TelnoTec
 {
 
 	/// <summary>
-	/// COM-imported interface; TypeLibType 4160 is the flag combination for a dual, dispatchable
+	/// COM-imported interface; TypeLibType is the flag combination for a dual, dispatchable
 	/// interface. The runtime binds calls by the order of members in the vtable, so members must
 	/// keep their declared order, and the base interface's members come first.
 	/// </summary>
-	[System.Runtime.InteropServices.TypeLibType((System.Int16) (4160))]
+	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
 	[System.Runtime.InteropServices.Guid("70778FE8-F6F6-11D1-9C09-0060975001E5")]
 	[System.Runtime.InteropServices.ComImport()]
 	public interface IFensaraIGraphPanels : IFensaraIGraphDataRegion

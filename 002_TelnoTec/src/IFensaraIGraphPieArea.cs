@@ -6,7 +6,7 @@ namespace TelnoTec
 	/// members occupy the first vtable slots and this interface's members must keep their declared
 	/// order after them.
 	/// </summary>
-	[System.Runtime.InteropServices.TypeLibType((System.Int16) (4160))]
+	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
 	[System.Runtime.InteropServices.Guid("70779001-F6F6-11D1-9C09-0060975001E5")]
 	[System.Runtime.InteropServices.ComImport()]
 	public interface IFensaraIGraphPieArea : IFensaraIGraphArea

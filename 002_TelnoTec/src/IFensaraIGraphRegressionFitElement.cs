@@ -9,7 +9,7 @@ namespace TelnoTec
   /// library, or late-bound calls land on the wrong member.
   /// </summary>
   [Guid("70778FF8-F6F6-11D1-9C09-0060975001E5")]
-  [TypeLibType((short) 4160)]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 [ComImport]
   public interface IFensaraIGraphRegressionFitElement : IFensaraIGraphElement
   {
@@ -81,17 +81,17 @@ namespace TelnoTec
     IFensaraIGraphConnector GetLabelConnector([In] [MarshalAs(UnmanagedType.Struct)] [Optional] ref object pQuery);
 
     /// <summary>
-    /// TypeLibFunc 65 marks this member as hidden in the type library; callers can still invoke it
-    /// through DispId 111.
+    /// TypeLibFunc marks this member as hidden and restricted in the type library; callers can
+    /// still invoke it through DispId 111.
     /// </summary>
     [DispId(111)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
-    [TypeLibFunc((short) 65)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
     IFensaraIGraphText GetRSquareLabel([In] [MarshalAs(UnmanagedType.Struct)] [Optional] ref object pQuery);
 
     [DispId(112)]
-    [TypeLibFunc((short) 65)]
+    [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     IFensaraIGraphConnector GetRSquareLabelConnector([In] [MarshalAs(UnmanagedType.Struct)] [Optional] ref object pQuery);

@@ -9,7 +9,7 @@ namespace TelnoTec
   /// members.
   /// </summary>
   [Guid("70778FED-F6F6-11D1-9C09-0060975001E5")]
-  [TypeLibType((short) 4160)]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 [ComImport]
   public interface IFensaraIGraphSizeLegend : IFensaraIGraphLegend
   {

@@ -8,7 +8,7 @@ namespace TelnoTec
     /// callers dispatch by these numbers.
     /// </summary>
     [Guid("70778FE2-F6F6-11D1-9C09-0060975001E5")]
-    [TypeLibType(4160)] // TypeLibTypeFFlags=FDispatchable | FDual
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	[ComImport]
     public interface IFensaraIGraphSymbol
     {

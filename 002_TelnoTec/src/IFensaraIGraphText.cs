@@ -10,7 +10,7 @@ namespace TelnoTec
 	/// order must not change.
 	/// </summary>
 	[Guid("70778FE5-F6F6-11D1-9C09-0060975001E5")]
-	[TypeLibType(4160)] // TypeLibTypeFFlags=FDispatchable | FDual
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	[ComImport]
 	public interface IFensaraIGraphText : IFensaraIGraphArea
 	{

@@ -14,7 +14,7 @@ namespace TelnoTec
     /// early-bound calls.
     /// </summary>
     [Guid("70778FFA-F6F6-11D1-9C09-0060975001E5")]
-    [TypeLibType(4160)] // TypeLibTypeFFlags=FDispatchable | FDual
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	[ComImport]
 	public interface IFensaraIGraphVariablesMgr
 	{

@@ -41,7 +41,7 @@ namespace TelnoTec
         /// IEnumVARIANT; the custom marshaler turns that into a .NET IEnumerator. Changing the
         /// DispId or the marshaler breaks enumeration.
         /// </summary>
-        [TypeLibFunc(1), DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie="", MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.3300.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -107,14 +107,14 @@ namespace TelnoTec
         /// written back; which of them holds meaningful data depends on the returned summary
         /// function.
         /// </summary>
-        [TypeLibFunc(0x40), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x76)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x76)]
         [return: ComAliasName("TelnoTec.FensaraSummaryFunction")]
         FensaraSummaryFunction GetSummaryFunction([Optional, MarshalAs(UnmanagedType.Struct), Out] out object pvParam1, [Optional, Out, MarshalAs(UnmanagedType.Struct)] out object pvParam2);
         /// <summary>
         /// Counterpart of GetSummaryFunction, also hidden. vParam1 and vParam2 go by value as
         /// VARIANTs, and an omitted argument is sent as missing.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(0x40), DispId(0x77)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0x77)]
         void SetSummaryFunction([ComAliasName("TelnoTec.FensaraSummaryFunction"), In] FensaraSummaryFunction sumFunc, [Optional, MarshalAs(UnmanagedType.Struct), In] object vParam1, [MarshalAs(UnmanagedType.Struct), Optional, In] object vParam2);
         /// <summary>
         /// The lower-case name is how the type library spells it; late-bound callers match names as

@@ -114,8 +114,8 @@ namespace TelnoTec {
     }
     
     /// <summary>
-    /// Outgoing event interface of the control, dispatch only. The ids 101 to 103 must match the
-    /// values in FensaraIGraphEvent, because the control fires events by id, not by name.
+    /// Outgoing event interface of the control, dispatch only. Its DispIds are the values of
+    /// FensaraIGraphEvent, because the control fires events by id, not by name.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
@@ -128,7 +128,7 @@ namespace TelnoTec {
         /// handler whether start-up succeeded, so a handler should check it before using the
         /// control.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(101)]
+        [System.Runtime.InteropServices.DispIdAttribute((int)TelnoTec.FensaraIGraphEvent.FensaraIGraphEventInitializationDone)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void InitializationDone(bool bSuccess);
@@ -137,7 +137,7 @@ namespace TelnoTec {
         /// This event is raised when the data has detached. It carries no arguments, so a handler
         /// must query the control itself for any state it needs.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(102)]
+        [System.Runtime.InteropServices.DispIdAttribute((int)TelnoTec.FensaraIGraphEvent.FensaraIGraphEventDataHasDetached)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void DataHasDetached();
@@ -146,7 +146,7 @@ namespace TelnoTec {
         /// The new size comes as two ints, Width then Height. Swapping the parameter order would
         /// silently swap the values.
         /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(103)]
+        [System.Runtime.InteropServices.DispIdAttribute((int)TelnoTec.FensaraIGraphEvent.FensaraIGraphEventNewSize)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void NewSize(int Width, int Height);
@@ -439,8 +439,7 @@ namespace TelnoTec {
     }
     
     /// <summary>
-    /// These values double as the dispatch ids of _DSPSSGCtlEvents (101, 102, 103). Change one and
-    /// the other must change with it.
+    /// These values are also the dispatch ids of _DSPSSGCtlEvents (101, 102, 103).
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("59C650B0-2B87-11D1-8692-0060975BE2D1")]
     public enum FensaraIGraphEvent {

@@ -6,7 +6,7 @@ namespace TelnoTec
 	/// <summary>
 	/// Interface to an axis in an IGraph.
 	/// </summary>
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	[Guid("70778FE9-F6F6-11D1-9C09-0060975001E5")]
 	[ComImport]
 	public interface IFensaraIGraphAxis
@@ -182,7 +182,7 @@ namespace TelnoTec
 	/// Basic interface for an IGraph area.
 	/// </summary>
 	[ComImport]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	[Guid("70779009-F6F6-11D1-9C09-0060975001E5")]
 	public interface IFensaraIGraphAreaElement : IFensaraIGraphElement
 	{

@@ -28,11 +28,11 @@ namespace TelnoTec
         /// created for are dropped. A call that lands between Advise and the delegate assignment is
         /// dropped the same way.
         /// </summary>
-        public void NewSize(int a, int b)
+        public void NewSize(int Width, int Height)
         {
             if (this.m_NewSizeDelegate != null)
             {
-                this.m_NewSizeDelegate(a, b);
+                this.m_NewSizeDelegate(Width, Height);
             }
         }
 
@@ -44,11 +44,11 @@ namespace TelnoTec
             }
         }
 
-        public void InitializationDone(bool a)
+        public void InitializationDone(bool bSuccess)
         {
             if (this.m_InitializationDoneDelegate != null)
             {
-                this.m_InitializationDoneDelegate(a);
+                this.m_InitializationDoneDelegate(bSuccess);
             }
         }
     }
@@ -65,12 +65,10 @@ namespace TelnoTec
         /// </summary>
         private void Init()
         {
-            UCOMIConnectionPoint ppCP = null;
-            Guid riid = new Guid(new byte[] { 0x66, 0xc0, 0xbd, 0x45, 0x9c, 0xc3, 0xcf, 0x11, 0xbf, 0x2b, 0, 0x20, 0xaf, 0xf9, 0xdf, 0x1b });
+            Guid riid = typeof(_DSPSSGCtlEvents).GUID;
             // The connection point comes from the container given to the constructor. Every later
             // Advise and Unadvise goes through it.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (UCOMIConnectionPoint) ppCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -90,11 +88,9 @@ namespace TelnoTec
                     // delegate twice creates two connections, and it takes two removes to end
                     // both.
                     _DSPSSGCtlEvents_SinkHelper item = new _DSPSSGCtlEvents_SinkHelper();
-                    int pdwCookie = 0;
                     // If Advise throws, the helper never reaches the list, so remove will not try
                     // to Unadvise it.
-                    this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                    item.m_dwCookie = pdwCookie;
+                    this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                     item.m_NewSizeDelegate = value;
                     this.m_aEventSinkHelpers.Add(item);
                 }
@@ -145,9 +141,7 @@ namespace TelnoTec
                         this.Init();
                     }
                     _DSPSSGCtlEvents_SinkHelper item = new _DSPSSGCtlEvents_SinkHelper();
-                    int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                    item.m_dwCookie = pdwCookie;
+                    this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                     item.m_DataHasDetachedDelegate = value;
                     this.m_aEventSinkHelpers.Add(item);
                 }
@@ -192,9 +186,7 @@ namespace TelnoTec
                         this.Init();
                     }
                     _DSPSSGCtlEvents_SinkHelper item = new _DSPSSGCtlEvents_SinkHelper();
-                    int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                    item.m_dwCookie = pdwCookie;
+                    this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                     item.m_InitializationDoneDelegate = value;
                     this.m_aEventSinkHelpers.Add(item);
                 }
