@@ -545,10 +545,10 @@ namespace RichTextBoxControl
 			bool enabled = false;
 			name = name.ToLower(new CultureInfo("en-US",true));
 			Hashtable commands = (Hashtable)ViewState["CommandIsEnabled"];
-			object obj = commands[name];
-			if (obj != null)
+			object enabledValue = commands[name];
+			if (enabledValue != null)
 			{
-				enabled = Boolean.Parse(obj.ToString());
+				enabled = Boolean.Parse(enabledValue.ToString());
 			}
 
 			return enabled;
@@ -971,10 +971,10 @@ namespace RichTextBoxControl
 			foreach (object item in titles.Keys)
 			{
 				string itemstr = item.ToString();
-					object val = titles[itemstr.ToLower(new CultureInfo("en-US",true))];
-					if (val != null)
+					object title = titles[itemstr.ToLower(new CultureInfo("en-US",true))];
+					if (title != null)
 					{
-						toolbar.SetTitle (itemstr, val.ToString());
+						toolbar.SetTitle (itemstr, title.ToString());
 					}
 			}
 		}
@@ -1110,8 +1110,7 @@ namespace RichTextBoxControl
 			script = script.Replace("\t","");
 			script = script.Replace("\n\n","\n");
 			// Line below must remain in this order!
-			String replacedScript = ObfuscateScript(script.ToString());
-			return replacedScript;
+			return ObfuscateScript(script.ToString());
 		}
 		
 		// Squeezes the script onto a single line, unless debugging
@@ -1123,9 +1122,7 @@ namespace RichTextBoxControl
 			if (this._debug == true)
 				replacementChar = "\n";
 
-			string obfuscatedString = s.Replace("\n", replacementChar);
-
-			return obfuscatedString;
+			return s.Replace("\n", replacementChar);
 		}
 
 		#endregion
@@ -2318,8 +2315,7 @@ namespace RichTextBoxControl
 		{
 			get 
 			{ 
-				string buttonImagePath = ViewState["ButtonImagePath"].ToString();
-				return buttonImagePath;
+				return ViewState["ButtonImagePath"].ToString();
 			}
 			set 
 			{
@@ -2334,8 +2330,7 @@ namespace RichTextBoxControl
 		{
 			get 
 			{ 
-				string emoticonImagePath = ViewState["EmoticonImagePath"].ToString();
-				return emoticonImagePath;
+				return ViewState["EmoticonImagePath"].ToString();
 			}
 			set 
 			{
@@ -2351,8 +2346,7 @@ namespace RichTextBoxControl
 		{
 			get 
 			{ 
-				string result = ProcessUrl(ViewState["ColorPickerPath"].ToString());
-				return result;
+				return ProcessUrl(ViewState["ColorPickerPath"].ToString());
 			}
 			set 
 			{
@@ -2889,7 +2883,7 @@ namespace RichTextBoxControl
 
 			foreach(string key in Attributes.Keys)
 			{
-				writer.AddAttribute(key,(string)Attributes[key]);
+				writer.AddAttribute(key,Attributes[key]);
 			}
 		}
 		protected override void OnPreRender(EventArgs e)

@@ -22,8 +22,7 @@ namespace RichTextBoxControl.Common{
 		{ 
 			if (value is string) 
 			{ 
-				string s = value.ToString(); 
-				string[] colors = s.Split(',');
+				string[] colors = value.ToString().Split(',');
 				Color[] colorArray = new Color[colors.Length];
 				
 				for(int i=0;i<colors.Length;i++){
@@ -49,13 +48,13 @@ namespace RichTextBoxControl.Common{
 			return base.ConvertFrom(context, culture, value); 
 		} 
 
-		public override bool CanConvertTo(ITypeDescriptorContext context, System.Type sourceType) 
+		public override bool CanConvertTo(ITypeDescriptorContext context, System.Type destinationType) 
 		{ 
-			if (sourceType==typeof(string)) 
+			if (destinationType==typeof(string)) 
 			{ 
 				return true; 
 			} 
-			return base.CanConvertTo(context, sourceType); 
+			return base.CanConvertTo(context, destinationType); 
 		} 
 
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, System.Type destinationType) 

@@ -18,8 +18,7 @@ namespace RichTextBoxControl.Common{
       //---------------------------------
       // Used for HTML to XML conversion
       private static string Html_CapText (Match m) {
-         string sig=m.ToString();
-         return(sig.ToLower(new CultureInfo("en-US",true)));
+         return(m.ToString().ToLower(new CultureInfo("en-US",true)));
       }
 
       private static string Html_AddQuotesToAttributeA (Match m) {

@@ -17,29 +17,28 @@ namespace RichTextBoxControl.Common{
 
 		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) { 
 			if (value is string) { 
-				string s = value.ToString(); 
-				return s.Split(',');
+				return value.ToString().Split(',');
 			} 
 
 			return base.ConvertFrom(context, culture, value);
 		} 
 
-		public override bool CanConvertTo(ITypeDescriptorContext context, System.Type sourceType) { 
-			if (sourceType==typeof(string)) { 
+		public override bool CanConvertTo(ITypeDescriptorContext context, System.Type destinationType) { 
+			if (destinationType==typeof(string)) { 
 				return true; 
 			} 
-			return base.CanConvertTo(context, sourceType); 
+			return base.CanConvertTo(context, destinationType); 
 		} 
 
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, System.Type destinationType) { 
 			if (value is string[] && destinationType == typeof(string)) { 
 				string s = "";
-				string[] colors = (string[])value; 
-				for(int i=0;i<colors.Length;i++){
+				string[] items = (string[])value; 
+				for(int i=0;i<items.Length;i++){
 					if (i>0){
 						s+=",";
 					}
-					s+=colors[i];
+					s+=items[i];
 				}
 				return s;
 			} 

@@ -112,13 +112,13 @@ namespace RichTextBoxControl.Rtf
         private void InitializeSpecialSymbols()
         {
             _specialSymbols = new Hashtable();
-            _specialSymbols.Add("bullet", (int) 149);
-            _specialSymbols.Add("endash", (int) 150);
-            _specialSymbols.Add("emdash", (int) 151);
-            _specialSymbols.Add("lquote", (int) 145);
-            _specialSymbols.Add("rquote", (int) 146);
-            _specialSymbols.Add("ldblquote", (int) 147);
-            _specialSymbols.Add("rdblquote", (int) 148);
+            _specialSymbols.Add("bullet", 149);
+            _specialSymbols.Add("endash", 150);
+            _specialSymbols.Add("emdash", 151);
+            _specialSymbols.Add("lquote", 145);
+            _specialSymbols.Add("rquote", 146);
+            _specialSymbols.Add("ldblquote", 147);
+            _specialSymbols.Add("rdblquote", 148);
         }
 
         public void Parse(RtfObject obj)
@@ -165,11 +165,11 @@ namespace RichTextBoxControl.Rtf
             }
         }
 
-        private void ToHtml(RtfListItem list)
+        private void ToHtml(RtfListItem listItem)
         {
-            for (int i = 0; i < list.Count; i++)
+            for (int i = 0; i < listItem.Count; i++)
             {
-                this.ToHtml(list[i]);
+                this.ToHtml(listItem[i]);
             }
             this._writer.Write("<br/>");
         }
@@ -399,27 +399,27 @@ namespace RichTextBoxControl.Rtf
             // The bound Count - 3 stops the loop before reading past the last full triple.
             for (int counter = 0; counter < (colorSection.Count - 3); counter += 3)
             {
-                string s = "";
-                string str2 = "";
-                str2 = Convert.ToInt32(((RtfCommand) colorSection[counter + 1]).Value).ToString("X");
-                if (str2.Length == 1)
+                string color = "";
+                string component = "";
+                component = Convert.ToInt32(((RtfCommand) colorSection[counter + 1]).Value).ToString("X");
+                if (component.Length == 1)
                 {
-                    str2 = "0" + str2;
+                    component = "0" + component;
                 }
-                s = s + str2;
-                str2 = Convert.ToInt32(((RtfCommand) colorSection[counter + 2]).Value).ToString("X");
-                if (str2.Length == 1)
+                color = color + component;
+                component = Convert.ToInt32(((RtfCommand) colorSection[counter + 2]).Value).ToString("X");
+                if (component.Length == 1)
                 {
-                    str2 = "0" + str2;
+                    component = "0" + component;
                 }
-                s = s + str2;
-                str2 = Convert.ToInt32(((RtfCommand) colorSection[counter + 3]).Value).ToString("X");
-                if (str2.Length == 1)
+                color = color + component;
+                component = Convert.ToInt32(((RtfCommand) colorSection[counter + 3]).Value).ToString("X");
+                if (component.Length == 1)
                 {
-                    str2 = "0" + str2;
+                    component = "0" + component;
                 }
-                s = s + str2;
-                this._colorTable.Add(index, s);
+                color = color + component;
+                this._colorTable.Add(index, color);
                 index++;
             }
         }
@@ -438,12 +438,12 @@ namespace RichTextBoxControl.Rtf
             {
                 RtfSection section = (RtfSection) fontSection[counter];
                 int index = Convert.ToInt32(((RtfCommand) section[0]).Value);
-                string str = "Arial";
+                string fontName = "Arial";
                 if (section[section.Count - 1] is RtfText)
                 {
-                    str = ((RtfText) section[section.Count - 1]).Text;
+                    fontName = ((RtfText) section[section.Count - 1]).Text;
                 }
-                this._fontTable.Add(index, str);
+                this._fontTable.Add(index, fontName);
             }
         }
 
@@ -477,8 +477,7 @@ namespace RichTextBoxControl.Rtf
             // leading entry; index 0, the default colour, removes any colour.
             if (c.Value != "0")
             {
-                string str = "#" + ((string) this._colorTable[Convert.ToInt32(c.Value) - 1]);
-                this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfFontColorFormatter(str));
+                this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfFontColorFormatter("#" + ((string) this._colorTable[Convert.ToInt32(c.Value) - 1])));
             }
             else
             {
@@ -488,14 +487,14 @@ namespace RichTextBoxControl.Rtf
 
         private void SetFont(RtfCommand c)
         {
-            string str = (string) this._fontTable[Convert.ToInt32(c.Value)];
-            if (str != null)
+            string fontName = (string) this._fontTable[Convert.ToInt32(c.Value)];
+            if (fontName != null)
             {
                 // Font names come from the document, so they are HTML-encoded before use in
                 // markup.
-                str = WebUtility.HtmlEncode(str);
+                fontName = WebUtility.HtmlEncode(fontName);
             }
-            this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfFontFaceFormatter(str));
+            this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfFontFaceFormatter(fontName));
         }
 
         /// <summary>
@@ -505,7 +504,7 @@ namespace RichTextBoxControl.Rtf
         private void SetFontSize(RtfCommand c)
         {
             int size = Convert.ToInt32(c.Value);
-            size = Convert.ToInt32((int) (size / 7));
+            size = size / 7;
             if (size > 8)
             {
                 size = 8;
@@ -559,9 +558,9 @@ namespace RichTextBoxControl.Rtf
                 this._document.Add(this._currentParagraph);
             }
             string value = command.Value.StartsWith("-") ? (Convert.ToInt32(command.Value) + 65536).ToString() : command.Value;
-            RtfText obj2 = new RtfText("&#" + value + ";");
-            obj2.Format = (RtfFormatContext) this._currentContext.Clone();
-            this._currentParagraph.Add(obj2);
+            RtfText text = new RtfText("&#" + value + ";");
+            text.Format = (RtfFormatContext) this._currentContext.Clone();
+            this._currentParagraph.Add(text);
         }
 
         private void RenderSpecialSymbol(RtfCommand command)
@@ -571,9 +570,9 @@ namespace RichTextBoxControl.Rtf
                 this._currentParagraph = new RtfParagraph(false);
                 this._document.Add(this._currentParagraph);
             }
-            RtfText obj2 = new RtfText("&#" + this._specialSymbols[command.Name].ToString() + ";");
-            obj2.Format = (RtfFormatContext) this._currentContext.Clone();
-            this._currentParagraph.Add(obj2);
+            RtfText text = new RtfText("&#" + this._specialSymbols[command.Name].ToString() + ";");
+            text.Format = (RtfFormatContext) this._currentContext.Clone();
+            this._currentParagraph.Add(text);
         }
 
         /// <summary>
@@ -587,10 +586,10 @@ namespace RichTextBoxControl.Rtf
                 this._currentParagraph = new RtfParagraph(false);
                 this._document.Add(this._currentParagraph);
             }
-            int num = int.Parse(command.Value, System.Globalization.NumberStyles.AllowHexSpecifier);
-            RtfText obj2 = new RtfText("&#" + num.ToString() + ";");
-            obj2.Format = (RtfFormatContext) this._currentContext.Clone();
-            this._currentParagraph.Add(obj2);
+            int charCode = int.Parse(command.Value, System.Globalization.NumberStyles.AllowHexSpecifier);
+            RtfText text = new RtfText("&#" + charCode.ToString() + ";");
+            text.Format = (RtfFormatContext) this._currentContext.Clone();
+            this._currentParagraph.Add(text);
         }
 
         /// <summary>
@@ -624,8 +623,7 @@ namespace RichTextBoxControl.Rtf
         {
             if (command.Value != "0")
             {
-                string str = "#" + ((string) this._colorTable[Convert.ToInt32((string) command.Value) - 1]);
-                this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfHighlightFormatter(str));
+                this._currentContext.Apply(new RichTextBoxControl.Rtf.Formatters.RtfHighlightFormatter("#" + ((string) this._colorTable[Convert.ToInt32(command.Value) - 1])));
             }
             else
             {
@@ -640,9 +638,9 @@ namespace RichTextBoxControl.Rtf
                 this._currentParagraph = new RtfParagraph(false);
                 this._document.Add(this._currentParagraph);
             }
-            RtfText obj2 = new RtfText("&nbsp;&nbsp;&nbsp;");
-            obj2.Format = (RtfFormatContext) this._currentContext.Clone();
-            this._currentParagraph.Add(obj2);
+            RtfText text = new RtfText("&nbsp;&nbsp;&nbsp;");
+            text.Format = (RtfFormatContext) this._currentContext.Clone();
+            this._currentParagraph.Add(text);
         }
 
         /// <summary>
@@ -688,21 +686,21 @@ namespace RichTextBoxControl.Rtf
                 case "listtext":
                 case "listtextbsx":
                 {
-                    RtfListItem obj2 = new RtfListItem(false);
+                    RtfListItem listItem = new RtfListItem(false);
                     if (this._currentParagraph is RtfListItem)
                     {
-                        this._currentParagraph.Parent.Add(obj2);
+                        this._currentParagraph.Parent.Add(listItem);
                     }
                     else if (((this._currentParagraph == null) && (this._document.Count > 0)) && (this._document[this._document.Count - 1] is RtfList))
                     {
-                        this._currentParagraph = obj2;
+                        this._currentParagraph = listItem;
                         this._document[this._document.Count - 1].Add(this._currentParagraph);
                     }
                     else
                     {
-                        this._document.Add(obj2);
+                        this._document.Add(listItem);
                     }
-                    this._currentParagraph = obj2;
+                    this._currentParagraph = listItem;
                     return;
                 }
                 // Two cells in a row with no text between them get an empty table paragraph, so

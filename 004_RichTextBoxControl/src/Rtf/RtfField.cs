@@ -36,8 +36,8 @@ namespace RichTextBoxControl.Rtf
 
         private void Parse()
         {
-            RtfSection section = this.FindSection(this._fieldSection, "fldinst");
-            RtfSection section2 = this.FindSection(this._fieldSection, "fldrslt");
+            RtfSection instructionSection = this.FindSection(this._fieldSection, "fldinst");
+            RtfSection resultSection = this.FindSection(this._fieldSection, "fldrslt");
         }
     }
 }

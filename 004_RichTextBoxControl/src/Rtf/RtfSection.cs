@@ -43,56 +43,56 @@ namespace RichTextBoxControl.Rtf {
 
          StringReader reader = new StringReader(s);
          bool avoidTextCollapse;
-         string v = reader.ReadLine();
-         while (v != null) {
+         string line = reader.ReadLine();
+         while (line != null) {
             avoidTextCollapse = true;
-            while (v != "") {
-               if (v.StartsWith(@"\'")) {
-                  Match hexMatcher = new Regex("^[\\\\]['][0-9a-fA-F]{2}").Match(v);
+            while (line != "") {
+               if (line.StartsWith(@"\'")) {
+                  Match hexMatcher = new Regex("^[\\\\]['][0-9a-fA-F]{2}").Match(line);
                   if (hexMatcher.Success) {
                      content.Add(RtfCommand.Parse(hexMatcher.ToString()));
-                     v = v.Substring(hexMatcher.Length);
+                     line = line.Substring(hexMatcher.Length);
                   }
                   // A marker without its two hex digits (split by a line break) is dropped
                   else {
-                     v = v.Substring(2);
+                     line = line.Substring(2);
                   }
                }
-               else if (v.StartsWith(@"\") && (!v.StartsWith(@"\\"))) {
-                  Match cmdMatcher = cmdExpression.Match(v);
+               else if (line.StartsWith(@"\") && (!line.StartsWith(@"\\"))) {
+                  Match cmdMatcher = cmdExpression.Match(line);
                   if (cmdMatcher.Success) {
-                     content.Add(RtfCommand.Parse(v.Substring(cmdMatcher.Index, cmdMatcher.Length)));
-                     v = v.Substring(cmdMatcher.Length);
-                     Match wsMatcher = new Regex(@"^\s").Match(v);
+                     content.Add(RtfCommand.Parse(line.Substring(cmdMatcher.Index, cmdMatcher.Length)));
+                     line = line.Substring(cmdMatcher.Length);
+                     Match wsMatcher = new Regex(@"^\s").Match(line);
                      if (wsMatcher.Success) {
-                        v = v.Substring(1);
+                        line = line.Substring(1);
                      }
-                     wsMatcher = new Regex(@"^;").Match(v);
+                     wsMatcher = new Regex(@"^;").Match(line);
                      if (wsMatcher.Success) {
-                        v = v.Substring(1);
+                        line = line.Substring(1);
                      }
                      // The character after \uN (a \'xx counts as one) stands for it where Unicode is not read
-                     if (v != "" && Regex.IsMatch(cmdMatcher.Value, @"^\\u-?[0-9]")) {
-                        v = v.Substring(v.StartsWith(@"\'") ? Math.Min(4, v.Length) : 1);
+                     if (line != "" && Regex.IsMatch(cmdMatcher.Value, @"^\\u-?[0-9]")) {
+                        line = line.Substring(line.StartsWith(@"\'") ? Math.Min(4, line.Length) : 1);
                      }
                   }
                   // A control symbol that is not read is skipped
                   else {
-                     v = v.Substring(Math.Min(2, v.Length));
+                     line = line.Substring(Math.Min(2, line.Length));
                   }
-               } else if (v.StartsWith(@"}") || v == "}") {
+               } else if (line.StartsWith(@"}") || line == "}") {
                   if (content.Parent != null) {
                      content = (RtfSection) content.Parent;
                   }
-                  v = v.Substring(1);
+                  line = line.Substring(1);
                }
-               else if (v.StartsWith(@";}") || v == ";}") {
+               else if (line.StartsWith(@";}") || line == ";}") {
                   if (content.Parent!=null){
                      content = (RtfSection) content.Parent;
                   }
-                  v = v.Substring(2);
+                  line = line.Substring(2);
                }
-               else if (v.StartsWith(@"{")) {
+               else if (line.StartsWith(@"{")) {
                   RtfSection inner = new RtfSection();
                   if (content != null) {
                      content.Add(inner);
@@ -101,30 +101,29 @@ namespace RichTextBoxControl.Rtf {
                      root = inner;
                   }
                   content = inner;
-                  v = v.Substring(1);
+                  line = line.Substring(1);
                }
                else {
                   string txt = "";
-                  Regex ec = new Regex(@"([^\\\}\{;][\\][a-z'*\|:\~\-])|(\{)|(\})|([;][\}])");
-                  Match endOfTextMarker = ec.Match(v);
+                  Match endOfTextMarker = new Regex(@"([^\\\}\{;][\\][a-z'*\|:\~\-])|(\{)|(\})|([;][\}])").Match(line);
                   if (endOfTextMarker.Success) {
                      if (endOfTextMarker.Length > 1) {
                         if (endOfTextMarker.Length == 3) {
-                           txt = v.Substring(0, endOfTextMarker.Index + 1);
+                           txt = line.Substring(0, endOfTextMarker.Index + 1);
                         }
                         else {
-                           txt = v.Substring(0, endOfTextMarker.Index);
+                           txt = line.Substring(0, endOfTextMarker.Index);
                         }
-                        v = v.Substring(endOfTextMarker.Index + 1);
+                        line = line.Substring(endOfTextMarker.Index + 1);
                      }
                      else {
-                        txt = v.Substring(0, endOfTextMarker.Index);
-                        v = v.Substring(endOfTextMarker.Index);
+                        txt = line.Substring(0, endOfTextMarker.Index);
+                        line = line.Substring(endOfTextMarker.Index);
                      }
                   }
                   else {
-                     txt = v;
-                     v = "";
+                     txt = line;
+                     line = "";
                   }
                   if (txt == " " || txt.Trim() != "") { 
                      if (avoidTextCollapse && content != null && content.Count > 0 && content[content.Count-1] is RtfText) {
@@ -137,7 +136,7 @@ namespace RichTextBoxControl.Rtf {
                }
             }
             avoidTextCollapse = false;
-            v = reader.ReadLine();
+            line = reader.ReadLine();
          }
          return root;
       }

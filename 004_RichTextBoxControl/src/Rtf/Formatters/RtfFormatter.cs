@@ -241,12 +241,12 @@ namespace RichTextBoxControl.Rtf.Formatters
             {
                 return false;
             }
-            RtfFontFaceFormatter color = (RtfFontFaceFormatter)f;
+            RtfFontFaceFormatter face = (RtfFontFaceFormatter)f;
             // After a merge this takes the incoming face, so the last applied face is the one
             // written out.
-            if (color.Value != this.Value)
+            if (face.Value != this.Value)
             {
-                this.Value = color.Value;
+                this.Value = face.Value;
             }
             return true;
         }
@@ -332,10 +332,10 @@ namespace RichTextBoxControl.Rtf.Formatters
             {
                 return false;
             }
-            RtfFontSizeFormatter color = (RtfFontSizeFormatter)f;
-            if (color.Value != this.Value)
+            RtfFontSizeFormatter size = (RtfFontSizeFormatter)f;
+            if (size.Value != this.Value)
             {
-                this.Value = color.Value;
+                this.Value = size.Value;
             }
             return true;
         }
