@@ -19,7 +19,7 @@ namespace pedstat2
 		}
 		public string parse_rmap2(string rmapfile,string p_command, string[] parameters)
 		{
-			string tmepstr = "";
+			string tempstr = "";
 			string addition="";
 			int count = -1;
 			XmlDocument r_map_xml = new XmlDocument();
@@ -70,13 +70,13 @@ namespace pedstat2
 							Array.Reverse(names);
 							cmd = Regex.Replace(cmd, String.Join("|", Array.ConvertAll(names, Regex.Escape)), delegate(Match m) { return (string)pars[m.Value]; });
 						}
-						tmepstr = tmepstr + cmd + "\r\n";
+						tempstr = tempstr + cmd + "\r\n";
 					}
 					break;
 				}
 			}
 			Console.WriteLine(addition);
-			return tmepstr;
+			return tempstr;
 		}
 
 		public void parse_rmap(string rmapfile)

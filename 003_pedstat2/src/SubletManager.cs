@@ -63,8 +63,8 @@ namespace pedstat2
 			algoMetaXml = new XmlDocument();
 			algoMetaXml.Load(rMapXmlLoc); 
 		
-			XmlNodeList nodesXml2 = algoMetaXml.SelectNodes("/rmapping/sublet_mapping/program_command");
-			XmlNode nodeXml2 = null;
+			XmlNodeList programCommandNodes = algoMetaXml.SelectNodes("/rmapping/sublet_mapping/program_command");
+			XmlNode programCommandNode = null;
 			for(int count1 = 0; count1 < commands.Count; count1 ++)
 			{
 				// get the program command 
@@ -74,21 +74,21 @@ namespace pedstat2
 				subletMap.program_command = pc;
 
 				// now go find this program command in the rmap.xml file 
-				for(count = 0; count < nodesXml2.Count; count ++)
+				for(count = 0; count < programCommandNodes.Count; count ++)
 				{
-					nodeXml2 = nodesXml2[count];
+					programCommandNode = programCommandNodes[count];
 				
-					if(nodeXml2.InnerText.Trim().Equals(pc))
+					if(programCommandNode.InnerText.Trim().Equals(pc))
 					{
 						break;
 					}
 				}
 
-				XmlNode programCommandNode = nodeXml2.NextSibling.NextSibling;
+				XmlNode rCommandsNode = programCommandNode.NextSibling.NextSibling;
 
 				// now we are at the location where we are using the program commands 
 				// and building the sublets 
-				XmlNodeList r_commands= programCommandNode.ChildNodes;
+				XmlNodeList r_commands= rCommandsNode.ChildNodes;
 
 				subletMap.r_commands = new ArrayList(); 
 
@@ -110,8 +110,7 @@ namespace pedstat2
 							Input input = new Input();
 							input.userdefined = false;
 							
-							string attr_userdefined = currRComProp.Attributes["userdefined"].Value;
-							if(attr_userdefined.Trim().Equals("true"))
+							if(currRComProp.Attributes["userdefined"].Value.Trim().Equals("true"))
 							{
 								input.userdefined = true; 
 								input.name = currRComProp.InnerText.Trim();

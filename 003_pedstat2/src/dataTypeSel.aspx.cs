@@ -105,14 +105,14 @@ namespace pedstat2
 			this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
 			this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
 			this.btnprev.Click += new System.EventHandler(this.btnprev_Click);
-			this.btnnext.Click += new System.EventHandler(this.Button1_Click);
+			this.btnnext.Click += new System.EventHandler(this.btnnext_Click);
 			this.Image1.ServerClick += new System.Web.UI.ImageClickEventHandler(this.Image1_ServerClick);
 			this.Image2.ServerClick += new System.Web.UI.ImageClickEventHandler(this.Image2_ServerClick);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 		#endregion
 
-		private void Button1_Click(object sender, System.EventArgs e)
+		private void btnnext_Click(object sender, System.EventArgs e)
 		{
 			TextBox1.Text += "Elements "+ DataList1.Items.Count;
 

@@ -19,8 +19,8 @@ namespace pedstat
 		{
 			string ses_id = Request ["session"];
 
-			System.Web.UI.HtmlControls.HtmlGenericControl element2= (HtmlGenericControl)this.FindControl("IFID");
-			element2.Attributes["src"] = "./graphs/" + Session.SessionID + ".html";
+			System.Web.UI.HtmlControls.HtmlGenericControl frame= (HtmlGenericControl)this.FindControl("IFID");
+			frame.Attributes["src"] = "./graphs/" + Session.SessionID + ".html";
 		
 		}
 

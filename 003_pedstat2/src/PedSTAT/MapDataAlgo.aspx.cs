@@ -52,7 +52,7 @@ using pedstat2;
        if (Session["testcompile"].ToString().Trim().Equals("true") ) {
 				   
 				    ArrayList temp_prog= (ArrayList) Session ["algo_contents"];
-				    IEnumerator k = (IEnumerator)temp_prog.GetEnumerator ();
+				    IEnumerator k = temp_prog.GetEnumerator ();
 				    while (k.MoveNext ())
 				    {
 					    TextBox1.Text += "  " + k.Current;
@@ -73,7 +73,7 @@ using pedstat2;
 	    
 				   for (int i = 0; i < nl.Count ; i++)
 				   {
-					SelectedName = (XmlNode) nl[i];
+					SelectedName = nl[i];
 					if (SelectedName.InnerText.Equals (algo_name))
 					{
 					  break;
@@ -97,7 +97,7 @@ using pedstat2;
 		         
 				  ArrayList textarray = new ArrayList ();
 	
-				  ((Panel) Panel1).Controls.Add (new LiteralControl ("<table cellspacing=\"10\" align=\"center\">"));
+				  Panel1.Controls.Add (new LiteralControl ("<table cellspacing=\"10\" align=\"center\">"));
 
 				  bool loadbutton = false;
 				  for (int j = 0; j < program_commands.Count ; j ++)
@@ -110,7 +110,7 @@ using pedstat2;
 						  for (int k =0 ; k < rcommands.Count ; k++)
 						  {
 						  
-							  SubletName = (XmlNode) rcommands [k]; 
+							  SubletName = rcommands [k]; 
 							  if (SubletName.InnerText.Trim().Equals (s.Trim()))
 								  break;
 						  }
@@ -132,79 +132,77 @@ using pedstat2;
 								  {
 									  Input newinput = new Input ();
 									  newinput.userdefined = false;
-									  string ud = ((XmlNode)inputitem.Attributes ["userdefined"]).Value;
-
-									  if (ud.Trim().Equals ("true"))
+									  if (inputitem.Attributes ["userdefined"].Value.Trim().Equals ("true"))
 									  {
 										  //then get type attribute and add it to the name index , but only once , no need for
 										  // repeated user input collection
 										 
 										  newinput.userdefined = true;
 										  newinput.name = inputitem.InnerText.Trim ();
-										  newinput.type = ((XmlNode) inputitem.Attributes ["type"]).Value.Trim ();
+										  newinput.type = inputitem.Attributes ["type"].Value.Trim ();
 										  if (newinput.type.Equals (COMBOCTRL))
-											  newinput.cardval = ((XmlNode) inputitem.Attributes ["cardval"]).Value.Trim ();
-										  bool add = false;
+											  newinput.cardval = inputitem.Attributes ["cardval"].Value.Trim ();
+										  bool alreadyListed = false;
 										 for (int mn = 0; mn < textarray.Count ; mn ++)
 										 {
 											 string txtbox = (string)textarray [mn];
 											 if (txtbox.Equals (inputitem.InnerText.Trim()))
-												 add = true;
+												 alreadyListed = true;
 										 }
 
-										  if ((!((XmlNode) inputitem.Attributes ["type"]).Value.Trim().Equals (CONFIG)) && (!((XmlNode) inputitem.Attributes ["type"]).Value.Trim().Equals (SQL_QUERY)) &&(!add))
+										  if ((!inputitem.Attributes ["type"].Value.Trim().Equals (CONFIG)) && (!inputitem.Attributes ["type"].Value.Trim().Equals (SQL_QUERY)) &&(!alreadyListed))
 										  {
 											  textarray.Add (inputitem.InnerText.Trim());
 											  
-													 ((Panel) Panel1).Controls.Add (new LiteralControl ("<tr><td>"));
-													 ((Panel) Panel1).Controls.Add (new LiteralControl ("<font face='verdana' size='2'>" + ((XmlNode)inputitem.Attributes ["displayname"]).Value.Trim() + "</font></td><td>"));
-													 if (((XmlNode) inputitem.Attributes ["type"]).Value.Trim().Equals (TEXTCTRL))
+													 Panel1.Controls.Add (new LiteralControl ("<tr><td>"));
+													 Panel1.Controls.Add (new LiteralControl ("<font face='verdana' size='2'>" + inputitem.Attributes ["displayname"].Value.Trim() + "</font></td><td>"));
+													 if (inputitem.Attributes ["type"].Value.Trim().Equals (TEXTCTRL))
 													 {
 						
 														//now add textboxes to the corresponding xml textboxnodes 
 														
 														TextBox txtdynamic = new TextBox ();
 														txtdynamic.ID = inputitem.InnerText.Trim ();
-														((Panel) Panel1).Controls.Add (txtdynamic);
+														Panel1.Controls.Add (txtdynamic);
 													    loadbutton = true;
 													 }
 						
-													if (((XmlNode) inputitem.Attributes ["type"]).Value.Trim().Equals (COMBOCTRL))
+													if (inputitem.Attributes ["type"].Value.Trim().Equals (COMBOCTRL))
 													{
 														//now add a combo box
 														DropDownList combodynamic = new DropDownList ();
 														combodynamic.ID = inputitem.InnerText.Trim();
-														string Card = ((XmlNode) inputitem.Attributes ["cardval"]).Value;
+														string Card = inputitem.Attributes ["cardval"].Value;
 														string [] cards = Card.Split ("|".ToCharArray ());
 														for ( int mr = 0; mr < cards.Length; mr ++)
 															combodynamic.Items.Add (cards [mr]);
-														((Panel) Panel1).Controls.Add (combodynamic);
+														Panel1.Controls.Add (combodynamic);
                                                         loadbutton = true;
 													
                                                     }
 						
-													if (((XmlNode) inputitem.Attributes ["type"]).Value.Trim().Equals (ANALYZE))
+													if (inputitem.Attributes ["type"].Value.Trim().Equals (ANALYZE))
 													{
-														ArrayList[] array = (ArrayList[])Session["selcolumns"];
+														ArrayList[] allSel = (ArrayList[])Session["selcolumns"];
 														DropDownList comboanalyze = new DropDownList ();
 														comboanalyze.ID = inputitem.InnerText.Trim();
-														for (int kl = 0 ; kl  < array[0].Count ; kl ++)
+														for (int kl = 0 ; kl  < allSel[0].Count ; kl ++)
 														{
-															pedstat2.TableInfo tempinfo = (pedstat2.TableInfo)array [0] [kl];
+															pedstat2.TableInfo tempinfo = (pedstat2.TableInfo)allSel [0] [kl];
 															comboanalyze.Items.Add (tempinfo.getColumn ());
 															TextBox1.Text += "  " + tempinfo.getColumn ();
 														}
 
 														
 							
-														((Panel) Panel1).Controls.Add (comboanalyze);
+														Panel1.Controls.Add (comboanalyze);
 							
 														loadbutton = true;
 														
 
 													}
 
-													((Panel) Panel1).Controls.Add (new LiteralControl ("</td></tr>"));
+													Panel1.Controls.Add (new LiteralControl ("</td></tr>"));
 											}
 
 
@@ -224,7 +222,7 @@ using pedstat2;
 						  }
 						  subletMaps.Add (map);
 				  }
-				((Panel) Panel1).Controls.Add (new LiteralControl ("</table>"));
+				Panel1.Controls.Add (new LiteralControl ("</table>"));
 				if (!loadbutton)
 					AddRInputs ();
 
@@ -277,10 +275,10 @@ using pedstat2;
 			{
 				           
                 
-				ArrayList addtothis = ((Step)rcomands [j]).inputs ;
-				for (int k = 0; k < addtothis.Count ; k ++)
+				ArrayList stepInputs = ((Step)rcomands [j]).inputs ;
+				for (int k = 0; k < stepInputs.Count ; k ++)
 				{
-					Input newinput = (Input)addtothis [k];
+					Input newinput = (Input)stepInputs [k];
 			
 					if (newinput.userdefined)
 					{
@@ -297,30 +295,30 @@ using pedstat2;
 						}
 						if (newinput.type.Equals (CONFIG))
 						{
-							string s =(((XmlNode)doc.SelectSingleNode ("//" + newinput.name.Trim ()))).InnerText.Trim();
-						    string p =((XmlNode)doc.SelectSingleNode ("//outputdir")).InnerText.Trim();
+							string configValue =doc.SelectSingleNode ("//" + newinput.name.Trim ()).InnerText.Trim();
+						    string outputDir =doc.SelectSingleNode ("//outputdir").InnerText.Trim();
 	
 
-							if (s.StartsWith ("file"))
+							if (configValue.StartsWith ("file"))
 							{
 								string namer = Session.SessionID;
-								if (s.IndexOf (".") != -1)
+								if (configValue.IndexOf (".") != -1)
 								{
-									string extension = s.Substring (s.IndexOf ("."));
+									string extension = configValue.Substring (configValue.IndexOf ("."));
 									namer += extension;
 						
 					
 								}
 								
-								inputs.Add (p  + "/" + namer);
+								inputs.Add (outputDir  + "/" + namer);
 									
 							}
-							else if (s.StartsWith("nopath"))
+							else if (configValue.StartsWith("nopath"))
 							{
 								string namer = Session.SessionID;
-								if (s.IndexOf (".") != -1)
+								if (configValue.IndexOf (".") != -1)
 								{
-									string extension = s.Substring (s.IndexOf ("."));
+									string extension = configValue.Substring (configValue.IndexOf ("."));
 									namer += extension;
 						
 					
@@ -329,12 +327,11 @@ using pedstat2;
 								inputs.Add (namer);
 							}
 							else
-							inputs.Add (s);
+							inputs.Add (configValue);
 						}
 						if(newinput.type.Equals(SQL_QUERY))
 						{
-							string val =(string)Session["sql_query"];
-							inputs.Add(val);
+							inputs.Add((string)Session["sql_query"]);
 						}
 					}
 				}
@@ -342,19 +339,16 @@ using pedstat2;
 			}
 			// now that the input arraylist is pouplated with the user variables for the sublet
 			// call the r_mapper and get the pre-packaged command 
-			string [] array1s= new string [(uint) inputs.Count];
+			string [] parameters= new string [inputs.Count];
 			for (int jj = 0; jj  < inputs.Count ; jj ++) {
-				array1s [jj] =(string) inputs [jj];
-				if (jj != inputs.Count -1) firstline += array1s[jj] + "^";
-				else firstline += array1s [jj] +  "*" ;
+				parameters [jj] =(string) inputs [jj];
+				if (jj != inputs.Count -1) firstline += parameters[jj] + "^";
+				else firstline += parameters [jj] +  "*" ;
 			}
 			if (inputs.Count == 0)
 				firstline +=  "*";
 
-			string s1 = m.parse_rmap2 ("r_map.xml" , mymap.program_command , array1s);
-				
-			
-			sw.WriteLine (s1);
+			sw.WriteLine (m.parse_rmap2 ("r_map.xml" , mymap.program_command , parameters));
 		  
 			sw.Flush ();
 		
