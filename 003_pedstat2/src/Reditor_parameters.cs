@@ -12,15 +12,15 @@ namespace pedstat2
 		public string type ="";
 		public string cardval = "";
 		public string displayname = "";
-		public void addParameter(int ri,string n, string q, string u, string t,string c,string dn)
+		public void addParameter(int rCommandIndex,string parameterName, string parameterQuote, string parameterUserDefined, string parameterType,string parameterCardValue,string parameterDisplayName)
 		{
-			r_command_index=ri;
-			name = n;
-			quoted = q;
-			userdefined = u;
-			type =t;
-			cardval = c;
-			displayname=dn;
+			r_command_index=rCommandIndex;
+			name = parameterName;
+			quoted = parameterQuote;
+			userdefined = parameterUserDefined;
+			type =parameterType;
+			cardval = parameterCardValue;
+			displayname=parameterDisplayName;
 		}
 	}
 }

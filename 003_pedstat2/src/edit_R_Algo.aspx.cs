@@ -202,8 +202,8 @@ namespace pedstat2 {
                     lblCommandDescription.Text = AlgoDescription.InnerText.Trim();
                     XmlNodeList RCommands = rmappings.Item(i).SelectNodes("r_commands/step/command");
                     for(int j = 0; (j < RCommands.Count); j = (j + 1)) {
-                        XmlNode CurRignAlgorCommand = RCommands.Item(j);
-                        txtRCommands.Text = (txtRCommands.Text + (CurRignAlgorCommand.InnerText.Trim() + "\r\n"));
+                        XmlNode CurRCommand = RCommands.Item(j);
+                        txtRCommands.Text = (txtRCommands.Text + (CurRCommand.InnerText.Trim() + "\r\n"));
                     }
                     // Only the first mapping with this name is shown.
                     break;
@@ -232,8 +232,8 @@ namespace pedstat2 {
                     lblCommandDescription.Text = AlgoDescription.InnerText.Trim();
                     XmlNodeList RCommands = rmappings.Item(i).SelectNodes("r_commands/step/command");
                     for(int j = 0; (j < RCommands.Count); j = (j + 1)) {
-                        XmlNode CurRignAlgorCommand = RCommands.Item(j);
-                        txtRCommands.Text = (txtRCommands.Text + (CurRignAlgorCommand.InnerText.Trim() + "\r\n"));
+                        XmlNode CurRCommand = RCommands.Item(j);
+                        txtRCommands.Text = (txtRCommands.Text + (CurRCommand.InnerText.Trim() + "\r\n"));
                     }
                     break;
                 }

@@ -108,10 +108,9 @@ namespace pedstat2 {
             // Splitting on LF alone leaves a CR at the end of each piece and gives an empty last
             // piece when the text ends with a line break. All of these are passed to addRCommand
             // as they are.
-            char[] splitter = new char[] {'\n'};
-            string[] rscrpitss = txtRCommands.Text.Split(splitter);
-            for(int i = 0; (i < rscrpitss.Length); i = (i + 1)) {
-                CurReditorStorage.addRCommand(rscrpitss[i]);
+            string[] rCommandLines = txtRCommands.Text.Split(new char[] {'\n'});
+            for(int i = 0; (i < rCommandLines.Length); i = (i + 1)) {
+                CurReditorStorage.addRCommand(rCommandLines[i]);
             }
             // StepIndex is the position of the step element within r_commands. It is only set for
             // steps that have input children.

@@ -81,10 +81,10 @@ namespace pedstat2
 		private void bAdd_Click(object sender, System.EventArgs e)
 		{
 	
-			string [] array;
+			string [] valueLines;
 			char [] split = new char [1];
 			split [0] = '\n';
-			array = txtValues.Text.Split (split);
+			valueLines = txtValues.Text.Split (split);
 			
 			
 			string cardinality="";
@@ -95,11 +95,11 @@ namespace pedstat2
 			if (cmbType.SelectedItem.Value.Trim().Equals("combo"))
 			{
 								
-				for (int i =0; i< array.Length- 1 ; i++)
+				for (int i =0; i< valueLines.Length- 1 ; i++)
 				{
-					cardinality = cardinality + array[i].Replace("\r","") + "|";
+					cardinality = cardinality + valueLines[i].Replace("\r","") + "|";
 				}
-				cardinality += array [array.Length -1];
+				cardinality += valueLines [valueLines.Length -1];
 
 			}
 			rp.addParameter(lRCommands.SelectedIndex ,txtParameterName.Text,cmbQuoted.SelectedItem.Value ,cmbUserDefined.SelectedItem.Value ,cmbType.SelectedItem.Value, cardinality ,txtDisplayName.Text );
@@ -117,8 +117,7 @@ namespace pedstat2
 
 			ReditorStorage r = (ReditorStorage)Session.Contents ["reditorsv_final"];
 			ArrayList wanted = new ArrayList ();
-			ArrayList rparams  = r.getRParameters ();
-			IEnumerator itnum = rparams.GetEnumerator ();
+			IEnumerator itnum = r.getRParameters ().GetEnumerator ();
 			while (itnum.MoveNext ())
 			{
 				Reditor_parameters temp = (Reditor_parameters)itnum.Current;
@@ -152,39 +151,38 @@ namespace pedstat2
 			rdoc.Load(Server.MapPath("../pedstat/r_map.xml"));
 			
 			XmlNode root = rdoc.SelectSingleNode ("/rmapping");
-			XmlNode root_child = rdoc.CreateElement ("author");
-			XmlNode child = rdoc.CreateElement ("sublet_mapping");
-			XmlNode child1 = rdoc.CreateElement ("program_command");
-			XmlNode child2 = rdoc.CreateElement ("comment");
-			XmlNode child3 = rdoc.CreateElement ("r_commands");
+			XmlNode authorNode = rdoc.CreateElement ("author");
+			XmlNode mappingNode = rdoc.CreateElement ("sublet_mapping");
+			XmlNode programCommandNode = rdoc.CreateElement ("program_command");
+			XmlNode commentNode = rdoc.CreateElement ("comment");
+			XmlNode rCommandsNode = rdoc.CreateElement ("r_commands");
 			if (Session ["rparameter_index"] != null)
 			{
 
 				XmlAttribute id = rdoc.CreateAttribute ("id");
 				id.Value = Session["rparameter_index"].ToString().Trim ();
-				child.Attributes.Append (id);
+				mappingNode.Attributes.Append (id);
 			}
 			else 
 			{
                 XmlAttribute id = rdoc.CreateAttribute ("id");
 				id.Value = "" + (find_highest_algoid () + 1);
-				child.Attributes.Append (id);
+				mappingNode.Attributes.Append (id);
 			}
                 
-			ReditorStorage r1 = (ReditorStorage)Session.Contents ["reditorsv_final"];
+			ReditorStorage finalStorage = (ReditorStorage)Session.Contents ["reditorsv_final"];
 
 			
-			child1.InnerText = r1.getProgramCommand ();
-			child2.InnerText = r1.getComment ();
-			root_child.InnerText = (String) Session["user"];
+			programCommandNode.InnerText = finalStorage.getProgramCommand ();
+			commentNode.InnerText = finalStorage.getComment ();
+			authorNode.InnerText = (String) Session["user"];
 			
 
 
-			child.AppendChild (root_child);
-			child.AppendChild (child1);
-			child.AppendChild (child2);
-			ArrayList rcommands = r1.getRCommands ();
-			IEnumerator com_in = rcommands.GetEnumerator ();
+			mappingNode.AppendChild (authorNode);
+			mappingNode.AppendChild (programCommandNode);
+			mappingNode.AppendChild (commentNode);
+			IEnumerator com_in = finalStorage.getRCommands ().GetEnumerator ();
 			int key = -1;
 			while (com_in.MoveNext ())
 			{
@@ -198,8 +196,7 @@ namespace pedstat2
 				stepchildchild.AppendChild (CData);
 				stepchild.AppendChild (stepchildchild);
 				
-				ArrayList parameters = returnParametersForIndex (key);
-				IEnumerator parmenum = parameters.GetEnumerator ();
+				IEnumerator parmenum = returnParametersForIndex (key).GetEnumerator ();
 
 
 				while (parmenum.MoveNext ())
@@ -232,13 +229,13 @@ namespace pedstat2
 
 					stepchild.AppendChild (stepinput);
 				}
-				child3.AppendChild (stepchild);
+				rCommandsNode.AppendChild (stepchild);
 			}
 				
             }
 		
-			child.AppendChild (child3);		
-			root.AppendChild (child);
+			mappingNode.AppendChild (rCommandsNode);		
+			root.AppendChild (mappingNode);
 			rdoc.Save (Server.MapPath ("../pedstat/r_map.xml"));
 
 		
@@ -260,8 +257,7 @@ namespace pedstat2
 			
 			lblProgramcommand.Text = "<center><b>Program Command : </b>" + r.getProgramCommand ()+ "</center>";
 			lblComment.Text = "<center><b>Comment : </b>" + r.getComment () + "</center>";
-			ArrayList rcommands = r.getRCommands ();
-			IEnumerator rcomenum= rcommands.GetEnumerator ();
+			IEnumerator rcomenum= r.getRCommands ().GetEnumerator ();
 
 
 			while (rcomenum.MoveNext ())

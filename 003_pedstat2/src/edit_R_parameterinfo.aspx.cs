@@ -47,8 +47,7 @@ namespace pedstat2
 			// makes the unboxing cast throw.
 			rcmdindex = (int) Session.Contents["reditor_sv_rcmdindex"];
 			r = (ReditorStorage) Session.Contents["reditorsv_final"];
-			ArrayList lr = r.getRParameters();
-			IEnumerator er = lr.GetEnumerator();
+			IEnumerator er = r.getRParameters().GetEnumerator();
 			while(er.MoveNext())
 			{
 				Reditor_parameters rec = (Reditor_parameters) er.Current;
@@ -114,21 +113,21 @@ namespace pedstat2
 			DataGrid1.DataSource = ds;
 			// Putting one row into edit mode turns its cells into TextBoxes, which the update
 			// handler reads.
-			DataGrid1.EditItemIndex=(int)(e.Item.ItemIndex);
+			DataGrid1.EditItemIndex=e.Item.ItemIndex;
 			DataGrid1.DataBind();
 		}
 
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			TextBox[] cell = new TextBox[6];
-			Reditor_parameters rec2 = new Reditor_parameters();
+			Reditor_parameters newRec = new Reditor_parameters();
 		
 			//load the changes into the dataset that is bound to the DataGrid
 			//the editable fields are in grid cells 2 to 7
 			for(int i=2;i<=7;i++)
 			{
 				cell[i-2] = new TextBox();
-				cell[i-2] = (TextBox)((TableRow)e.Item).Cells[i].Controls[0];
+				cell[i-2] = (TextBox)e.Item.Cells[i].Controls[0];
 				if (cell[i-2].Text == "&nbsp;")
 					cell[i-2].Text = "";
 				/*the foll. line of code loads the changes made to the
@@ -139,21 +138,20 @@ namespace pedstat2
 
 			// cell[0..5] follow the column order: cardval, displayname, name, quoted, type,
 			// userdefined.
-			rec2.cardval = cell[0].Text;
-			rec2.displayname = cell[1].Text;
-            rec2.name = cell[2].Text;
-			rec2.quoted = cell[3].Text;
-			rec2.type = cell[4].Text;
-			rec2.userdefined = cell[5].Text;
+			newRec.cardval = cell[0].Text;
+			newRec.displayname = cell[1].Text;
+            newRec.name = cell[2].Text;
+			newRec.quoted = cell[3].Text;
+			newRec.type = cell[4].Text;
+			newRec.userdefined = cell[5].Text;
 
 			//find out the actual index of the record that is to be updated in the arraylist of R_parameters
 			int recindex_toupdate=-1;
 			int itr = -1;
 			int cmdindex = (int) Session.Contents["reditor_sv_rcmdindex"];
-			rec2.r_command_index = cmdindex;
+			newRec.r_command_index = cmdindex;
 			ReditorStorage r = (ReditorStorage) Session.Contents["reditorsv_final"];
-			ArrayList ls = r.getRParameters();
-			IEnumerator er = ls.GetEnumerator();
+			IEnumerator er = r.getRParameters().GetEnumerator();
 			while(er.MoveNext())
 			{
 				itr++;
@@ -166,7 +164,7 @@ namespace pedstat2
 					// full session list that editRParameter needs.
 					if(recindex_toupdate==e.Item.ItemIndex)
 					{
-						r.editRParameter(itr,rec,rec2);
+						r.editRParameter(itr,rec,newRec);
 						break;
 					}
 				}
@@ -207,8 +205,7 @@ namespace pedstat2
 			int itr = -1;
 			int cmdindex = (int) Session.Contents["reditor_sv_rcmdindex"];
 			ReditorStorage r = (ReditorStorage) Session.Contents["reditorsv_final"];
-			ArrayList ls = r.getRParameters();
-			IEnumerator er = ls.GetEnumerator();
+			IEnumerator er = r.getRParameters().GetEnumerator();
 
 			while(er.MoveNext())
 			{

@@ -54,7 +54,7 @@ namespace pedstat2
 
 			XmlDocument xd;
 			XmlNodeList alglist;
-			string idi;
+			string classId;
 			XmlNodeList xnl;
 			int i, j;
 
@@ -66,11 +66,11 @@ namespace pedstat2
 				xd.Load(Server.MapPath("../pedstat/StatAlgoClass.xml"));
 				// Class ids are compared as trimmed strings here but as integers in remove_class,
 				// so " 3" matches here while "03" does not.
-				idi = "" + Session["algoclassid"];
+				classId = "" + Session["algoclassid"];
 				xnl = xd.SelectNodes("/StatClasses/StatClass");
 
 				for(i=0; i< xnl.Count; i++)
-					if(xnl.Item(i).Attributes["id"].Value.ToString().Trim().Equals(idi))
+					if(xnl.Item(i).Attributes["id"].Value.ToString().Trim().Equals(classId))
 					{
 						txtClassName.Text = xnl.Item(i).SelectSingleNode("ClassName").InnerText.ToString().Trim();
 						txtClassDescription.Text = xnl.Item(i).SelectSingleNode("Description").InnerText.ToString().Trim();
@@ -83,15 +83,15 @@ namespace pedstat2
 
 			
 			
-			XmlDocument xd2;
+			XmlDocument algoMetaDoc;
 
 
-			xd2 = new XmlDocument();
-			xd2.Load(Server.MapPath("../pedstat/AlgoMeta.xml"));
-			XmlNodeList xnl2 = xd2.SelectNodes("/AlgoMeta/Algo/Name");
+			algoMetaDoc = new XmlDocument();
+			algoMetaDoc.Load(Server.MapPath("../pedstat/AlgoMeta.xml"));
+			XmlNodeList algoNameNodes = algoMetaDoc.SelectNodes("/AlgoMeta/Algo/Name");
 
-			for(i=0;i<xnl2.Count;i++)
-				lAlgos.Items.Add(xnl2.Item(i).InnerText.ToString().Trim());
+			for(i=0;i<algoNameNodes.Count;i++)
+				lAlgos.Items.Add(algoNameNodes.Item(i).InnerText.ToString().Trim());
 
 			
 
@@ -139,30 +139,30 @@ namespace pedstat2
 
 		private void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			int idi = lClassAlgos.SelectedIndex;
-			if(idi < 0)
+			int selectedIndex = lClassAlgos.SelectedIndex;
+			if(selectedIndex < 0)
 				return;
 			string temp = lClassAlgos.SelectedItem.Value.Trim();
 			// The first item cannot move up.
-			if(idi!=0)
+			if(selectedIndex!=0)
 			{
-				lClassAlgos.Items.RemoveAt(idi);
-				lClassAlgos.Items.Insert(idi-1, new ListItem(temp,temp));
+				lClassAlgos.Items.RemoveAt(selectedIndex);
+				lClassAlgos.Items.Insert(selectedIndex-1, new ListItem(temp,temp));
 			}
 			
 		}
 
 		private void ImageButton2_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
-			int idi = lClassAlgos.SelectedIndex;
-			if(idi < 0)
+			int selectedIndex = lClassAlgos.SelectedIndex;
+			if(selectedIndex < 0)
 				return;
 			string temp = lClassAlgos.SelectedItem.Value.Trim();
 			// The last item cannot move down.
-			if(idi!=lClassAlgos.Items.Count-1)
+			if(selectedIndex!=lClassAlgos.Items.Count-1)
 			{
-				lClassAlgos.Items.RemoveAt(idi);
-				lClassAlgos.Items.Insert(idi+1, new ListItem(temp,temp));
+				lClassAlgos.Items.RemoveAt(selectedIndex);
+				lClassAlgos.Items.Insert(selectedIndex+1, new ListItem(temp,temp));
 			}
 		}
 

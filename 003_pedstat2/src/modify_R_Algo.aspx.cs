@@ -71,7 +71,7 @@ namespace pedstat2
 				
 				if (name.InnerText.Trim().Equals(cmbAlgoName.SelectedItem.Text.Trim()))
 				{
-					index = Convert.ToInt32 (((XmlNode)apl.Item (i).Attributes ["id"]).Value);
+					index = Convert.ToInt32 (apl.Item (i).Attributes ["id"].Value);
 					break;
 				}
 			}

@@ -76,7 +76,7 @@ namespace pedstat2
 			{
 				if (ClassNodes.Item (i).SelectSingleNode("ClassName").InnerText.ToString().Trim().Equals(cmbClassname.SelectedItem.Value.ToString().Trim() ))
 				{
-					Session.Add("algoclassid" , ((XmlNode)ClassNodes.Item (i).Attributes["id"]).Value.ToString ().Trim ());
+					Session.Add("algoclassid" , ClassNodes.Item (i).Attributes["id"].Value.ToString ().Trim ());
 					Response.Redirect ("edit_classify_algo.aspx");
 					break;
 				}
