@@ -74,19 +74,19 @@ namespace pedstat2
 			cardinal = true;
 			for(count = 0; count < my_Set.Tables["table"].Rows.Count; count++)
 			{
-				string temp = my_Set.Tables["table"].Rows[count][0].ToString().Trim();
-				bool flag = false;
+				string value = my_Set.Tables["table"].Rows[count][0].ToString().Trim();
+				bool found = false;
 				for(int count1 = 0; count1 < cardinals.Count; count1 ++)
 				{
-					string temp1 = (string)cardinals[count1];
-					if(temp1.Equals(temp))
+					string listed = (string)cardinals[count1];
+					if(listed.Equals(value))
 					{
-						flag = true;  
+						found = true;  
 						break;
 					}
 				}
-				if(! flag)
-					cardinals.Add(temp);
+				if(! found)
+					cardinals.Add(value);
 				if(cardinals.Count > 10)
 				{
 					cardinal = false;

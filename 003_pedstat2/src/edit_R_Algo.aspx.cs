@@ -106,11 +106,11 @@ namespace pedstat2 {
                 generate_algo_sessionvar();
             }
             ArrayList rTempList = new ArrayList();
-            XmlDocument rallXMl = new XmlDocument();
-            rallXMl.Load(Server.MapPath("../pedstat/r_map.xml"));
+            XmlDocument rmappingxml = new XmlDocument();
+            rmappingxml.Load(Server.MapPath("../pedstat/r_map.xml"));
             // Only the program_command names are read. The full mapping is looked up again when
             // one is selected.
-            XmlNodeList rmappings = rallXMl.SelectNodes("/rmapping/sublet_mapping/program_command");
+            XmlNodeList rmappings = rmappingxml.SelectNodes("/rmapping/sublet_mapping/program_command");
             for(int i = 0; (i < rmappings.Count); i = (i + 1)) {
                 rTempList.Add(rmappings.Item(i).InnerText.ToString().Trim());
             }
@@ -192,9 +192,9 @@ namespace pedstat2 {
             if(S == null) {
                 return;
             }
-            XmlDocument rallXMl = new XmlDocument();
-            rallXMl.Load(Server.MapPath("../pedstat/r_map.xml"));
-            XmlNodeList rmappings = rallXMl.SelectNodes("/rmapping/sublet_mapping");
+            XmlDocument rmappingxml = new XmlDocument();
+            rmappingxml.Load(Server.MapPath("../pedstat/r_map.xml"));
+            XmlNodeList rmappings = rmappingxml.SelectNodes("/rmapping/sublet_mapping");
             for(int i = 0; (i < rmappings.Count); i = (i + 1)) {
                 XmlNode CurNode = rmappings.Item(i).SelectSingleNode("program_command");
                 if(CurNode.InnerText.Trim().Equals(S.Value.Trim())) {
@@ -222,9 +222,9 @@ namespace pedstat2 {
             if(S == null) {
                 return;
             }
-            XmlDocument rallXMl = new XmlDocument();
-            rallXMl.Load(Server.MapPath("../pedstat/r_map.xml"));
-            XmlNodeList rmappings = rallXMl.SelectNodes("/rmapping/sublet_mapping");
+            XmlDocument rmappingxml = new XmlDocument();
+            rmappingxml.Load(Server.MapPath("../pedstat/r_map.xml"));
+            XmlNodeList rmappings = rmappingxml.SelectNodes("/rmapping/sublet_mapping");
             for(int i = 0; (i < rmappings.Count); i = (i + 1)) {
                 XmlNode CurNode = rmappings.Item(i).SelectSingleNode("program_command");
                 if(CurNode.InnerText.Trim().Equals(S.Value.Trim())) {
