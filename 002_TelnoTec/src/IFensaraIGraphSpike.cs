@@ -1,7 +1,5 @@
 namespace TelnoTec
 {
-    using System;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
     /// <summary>

@@ -1,9 +1,4 @@
 namespace TelnoTec {
-    using System;
-    using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
-    
-    
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.GuidAttribute("70778FFD-F6F6-11D1-9C09-0060975001E5")]

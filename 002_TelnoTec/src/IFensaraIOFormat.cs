@@ -1,9 +1,4 @@
 namespace TelnoTec {
-    using System;
-    using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
-    
-    
     /// <summary>
     /// Dual interface for a number display format: a type code plus a width and a decimal count. As
     /// with the other imported interfaces, the GUID and member order are what binds it to the

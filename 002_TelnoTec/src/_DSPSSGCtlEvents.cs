@@ -1,9 +1,4 @@
 namespace TelnoTec {
-    using System;
-    using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
-    
-    
     /// <summary>
     /// Outgoing event interface of the control, dispatch only. Its DispIds are the values of
     /// FensaraIGraphEvent, because the control fires events by id, not by name.
